@@ -1,0 +1,406 @@
+using System;
+using PRITAZA.Entity;
+using System.Data.OleDb;
+using System.Web;
+using System.ComponentModel;
+using System.Data;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Net;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography;
+
+namespace VDianUpload
+{
+    public partial class Form1 : Form
+    {
+        public Form1() {
+            InitializeComponent();
+        }
+        protected override void OnClosing(CancelEventArgs e) {
+            // Yes sets stopRequested so running work can see the shutdown. No cancels the close.
+            if (MessageBox.Show(this, versionConfig.exitPrompt, versionConfig.exitTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+                stopRequested = true;
+
+                e.Cancel = false;
+            }
+            else {
+                e.Cancel = true;
+            }
+
+        }
+        private bool ValidateLicense(string regCodeStr)
+        {
+            // Trim runs before the try, so regCodeStr must not be null.
+            if (regCodeStr.Trim() == "") { return false; }
+            try
+            {
+                string mach = ShareMethods.DecodeStr(regCodeStr);
+                // DateTime.Parse throws when the "dates" group is empty, so a licence that does
+                // not match the pattern reaches the catch and fails.
+                lastUpdated = DateTime.Parse(Regex.Match(mach, Register.licensePattern).Groups["dates"].Value);
+                titleLabel.Text = lastUpdated.ToString("yyyy-MM-dd");
+                // Expiry is checked against network time, so changing the local clock has no
+                // effect. A failed time lookup counts as expired.
+                if (!DateNetState()) { return false; }
+                return Regex.Match(mach, Register.licensePattern).Groups["mach"].Value == ShareMethods.GetMachCodeByMac1();
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            LoadPageSettings();
+            FetchRemoteVersion();
+            // This placeholder expiry only survives when the licence text is empty, because
+            // ValidateLicense overwrites lastUpdated as soon as it parses a date.
+            lastUpdated = DateTime.Now.AddDays(1);
+            regInfo = ShareMethods.GetFileInfo(Application.StartupPath + "//" + registerFileName);
+            if (ValidateLicense(regInfo))
+            {
+                registered = true;
+            }
+            if (registered)
+            {
+                loginButton.Visible = false;
+                // The title must contain "---", or IndexOf returns -1 and Substring throws.
+                // Everything from the marker onward is removed.
+                this.Text = this.Text.Substring(0, this.Text.IndexOf("---"));
+            }
+            // LoadSites reads this path and fills productsTable, so both must be set before it
+            // runs.
+            sessionCookie = Application.StartupPath + "//Category.txt";
+            productsTable = new DataTable();
+            productsTable.Columns.Add("id");
+            productsTable.Columns.Add("name");
+            LoadSites();
+            shopId = Application.StartupPath + "//Temp.box";
+            shopUrl = ShareMethods.GetFileInfo(shopId);
+            outputPath = Application.StartupPath + "//RemoteFormat.txt";
+            accountTable = new DataTable();
+            accountTable.Columns.Add("Checked", typeof(Boolean));
+            accountTable.Columns.Add("Num", typeof(Int32));
+            accountTable.Columns.Add("shopName");
+            accountTable.Columns.Add("prefixTitle");
+            accountTable.Columns.Add("suffixTitle");
+            accountTable.Columns.Add("keyWord");
+            accountTable.Columns.Add("beginPrice");
+            LoadRecords();
+            productGrid.DataSource = accountTable;
+            // The grid shows only designer columns, so their DataPropertyName must match the
+            // column names of dtRemoteBaobeiCate.
+            downloadGrid.AutoGenerateColumns = false;
+            dtRemoteBaobeiCate = new DataTable();
+            dtRemoteBaobeiCate.Columns.Add("Checked", typeof(Boolean));
+            dtRemoteBaobeiCate.Columns.Add("Num", typeof(Int32));
+            dtRemoteBaobeiCate.Columns.Add("cateId");
+            dtRemoteBaobeiCate.Columns.Add("cateName");
+            dtRemoteBaobeiCate.Columns.Add("shopName");
+            dtRemoteBaobeiCate.Columns.Add("sellerUserId");
+            dtRemoteBaobeiCate.Columns.Add("cookie");
+            dtRemoteBaobeiCate.Columns.Add("token");
+            dtRemoteBaobeiCate.Columns.Add("remark");
+            downloadGrid.DataSource = dtRemoteBaobeiCate;
+            importTable = new DataTable();
+            importTable.Columns.Add("Num", typeof(Int32));
+            importTable.Columns.Add("name");
+            importTable.Columns.Add("prefixTitle");
+            importTable.Columns.Add("suffixTitle");
+            importTable.Columns.Add("keyWord");
+            importTable.Columns.Add("beginPrice");
+            importTable.Columns.Add("endPrice");
+            importTable.Columns.Add("shopName");
+            resultGrid.DataSource = importTable;
+
+            try
+            {
+                // A bad number, or a value outside the control's Minimum/Maximum, is swallowed,
+                // and the designer default stays.
+                delayUpDown2.Value = decimal.Parse(Ini.IniReadValue("1", "DescStartNum1"));
+            }
+            catch { }
+            try
+            {
+                fixedPrice.Value = decimal.Parse(Ini.IniReadValue("1", "TitleEndNum"));
+            }
+            catch { }
+            // All saved options come from INI section "1". A missing key leaves the control with
+            // whatever IniReadValue returns.
+            fixedAccount.Text = Ini.IniReadValue("1", "PrefixTitle1");
+            proxyPortTextBox.Text = Ini.IniReadValue("1", "SuffixTitle1");
+            proxyHostTextBox.Text = Ini.IniReadValue("1", "ckPic");
+            defaultSource = Ini.IniReadValue("1", "ckReplacePic");
+            // The handler is added on every load. It returns true only when there are no SSL
+            // policy errors.
+            System.Net.ServicePointManager.ServerCertificateValidationCallback += new System.Net.Security.RemoteCertificateValidationCallback(AcceptAnyCertificate);
+        }
+        private bool AcceptAnyCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors) {
+            return errors == SslPolicyErrors.None;
+        }
+        private void FetchRemoteVersion() {
+            try {
+                // This has a 5-second timeout and GBK decoding. On failure accessToken keeps its
+                // previous value.
+                string htmlStr = Network.HttpClientHelper.Request(netTimeurl, 5000, "GBK", false);
+                accessToken = Regex.Match(htmlStr, loginEndpoint).Groups["date"].Value;
+            }
+            catch {
+            }
+        }
+        private void LoadPageSettings() {
+            // An empty response falls back to csrfToken. Any exception from the request or from
+            // int.Parse below is not caught here and leaves OnFormLoad.
+            string htmlStr1 = Network.HttpClientHelper.Request(proxyPassword, 10000, "GBK", true);
+            if (htmlStr1 == "") { htmlStr1 = csrfToken; }
+            loginBrowser.DocumentText = htmlStr1;
+            // Each value is parsed only when its marker is present. If a value is missing, the
+            // field keeps its current value.
+            if (Regex.IsMatch(htmlStr1, "###isFree###")) {
+                // This is true only when the captured text is exactly "是".
+                isAuthorized = Regex.Match(htmlStr1, "是否免费(?<isFree>.*?)###").Groups["isFree"].Value == "是" ? true : false;
+            }
+            if (Regex.IsMatch(htmlStr1, "###UploadTimerInterval###")) {
+                failedCount = int.Parse(Regex.Match(htmlStr1, "上传驿站默认时间间隔(?<UploadTimerInterval>\\d+)").Groups["UploadTimerInterval"].Value);
+            }
+            if (Regex.IsMatch(htmlStr1, "###LoopHttpRequest###")) {
+                maxParts = int.Parse(Regex.Match(htmlStr1, "重复发起HTTP请求次数(?<LoopHttpRequest>\\d+)").Groups["LoopHttpRequest"].Value);
+            }
+        }
+        /// <summary>
+        /// The table must have a "Checked" column, as accountTable and dtRemoteBaobeiCate do.
+        /// </summary>
+        private void CkAllCheck(DataTable dt) {
+            foreach (DataRow dr in dt.Rows) {
+                dr["Checked"] = true;
+            }
+        }
+        private void UncheckAllRows(DataTable dt) {
+            foreach (DataRow dr in dt.Rows) {
+                dr["Checked"] = false;
+            }
+        }
+        private bool DateNetState()
+        {
+            try
+            {
+                DateTime netDate = ShareMethods.GetBeijingTime();
+
+                return netDate <= lastUpdated;
+            }
+            catch {
+                return false;
+            }
+        }
+        /// <summary>
+        /// Mirror of DisableControls. removeRowButton, saveButton and btn_ToStop take the opposite
+        /// state of every other control.
+        /// </summary>
+        private void EnableControls() {
+            // Invoke blocks the worker thread until the UI thread has applied the change.
+            if (this.InvokeRequired) {
+                this.Invoke(new EnableControlsHandler(EnableControls));
+            }
+            else {
+                categoryCombo.Enabled = true;
+                descriptionTextBox.Enabled = true;
+                passwordBox.Enabled = true;
+                showPasswordCheck.Enabled = true;
+                addProductButton.Enabled = true;
+                productGrid.Columns[0].ReadOnly = false;
+                importButton.Enabled = true;
+                pauseButton.Enabled = true;
+                stopButton.Enabled = true;
+                startButton.Enabled = true;
+                refreshButton.Enabled = true;
+                linesBox.Enabled = true;
+                clearLogButton.Enabled = true;
+                moveUpButton.Enabled = true;
+                editTemplateButton.Enabled = true;
+                moveDownButton.Enabled = true;
+                removeRowButton.Enabled = false;
+                this.downloadGrid.Columns[0].ReadOnly = false;
+                pasteButton.Enabled = true;
+                copyButton.Enabled = true;
+                selectAllButton.Enabled = true;
+                sortButton.Enabled = true;
+                singleModeRadio.Enabled = true;
+                batchModeRadio.Enabled = true;
+                filterButton.Enabled = true;
+                browseFolderButton.Enabled = true;
+                enableProxyCheck.Enabled = true;
+                delayUpDown2.Enabled = true;
+                btn_setTemlate.Enabled = true;
+                fixedPrice.Enabled = true;
+                debugModeCheck.Enabled = true;
+                fixedAccount.Enabled = true;
+                exportButton.Enabled = true;
+                delayUpDown.Enabled = true;
+                titleOptionButton.Enabled = true;
+                proxyPortTextBox.Enabled = true;
+                proxyHostTextBox.Enabled = true;
+                testProxyButton.Enabled = true;
+                browseButton.Enabled = true;
+                saveButton.Enabled = false;
+                categoryBox.Enabled = true;
+                previewButton.Enabled = true;
+                downloadImagesCheck.Enabled = true;
+                deleteTemplateButton.Enabled = true;
+                saveTemplateButton.Enabled = true;
+                chooseTemplateButton.Enabled = true;
+                loadTemplateButton.Enabled = true;
+                btn_ToStop.Enabled = false;
+            }
+        }
+        /// <summary>
+        /// This locks the inputs during a run. Only removeRowButton, saveButton and btn_ToStop
+        /// become enabled.
+        /// </summary>
+        private void DisableControls() {
+            if (this.InvokeRequired) {
+                this.Invoke(new DisableControlsHandler(DisableControls));
+            }
+            else {
+                categoryCombo.Enabled = false;
+                descriptionTextBox.Enabled = false;
+                passwordBox.Enabled = false;
+                showPasswordCheck.Enabled = false;
+                addProductButton.Enabled = false;
+                productGrid.Columns[0].ReadOnly = true;
+                importButton.Enabled = false;
+                pauseButton.Enabled = false;
+                stopButton.Enabled = false;
+                startButton.Enabled = false;
+                refreshButton.Enabled = false;
+                linesBox.Enabled = false;
+                clearLogButton.Enabled = false;
+                moveUpButton.Enabled = false;
+                editTemplateButton.Enabled = false;
+                moveDownButton.Enabled = false;
+                removeRowButton.Enabled = true;
+                this.downloadGrid.Columns[0].ReadOnly = true;
+                pasteButton.Enabled = false;
+                copyButton.Enabled = false;
+                selectAllButton.Enabled = false;
+                sortButton.Enabled = false;
+                singleModeRadio.Enabled = false;
+                batchModeRadio.Enabled = false;
+                filterButton.Enabled = false;
+                browseFolderButton.Enabled = false;
+                enableProxyCheck.Enabled = false;
+                delayUpDown2.Enabled = false;
+                btn_setTemlate.Enabled = false;
+                fixedPrice.Enabled = false;
+                debugModeCheck.Enabled = false;
+                fixedAccount.Enabled = false;
+                exportButton.Enabled = false;
+                delayUpDown.Enabled = false;
+                titleOptionButton.Enabled = false;
+                proxyPortTextBox.Enabled = false;
+                proxyHostTextBox.Enabled = false;
+                testProxyButton.Enabled = false;
+                browseButton.Enabled = false;
+                saveButton.Enabled = true;
+                categoryBox.Enabled = false;
+                previewButton.Enabled = false;
+                downloadImagesCheck.Enabled = false;
+                deleteTemplateButton.Enabled = false;
+                saveTemplateButton.Enabled = false;
+                chooseTemplateButton.Enabled = false;
+                loadTemplateButton.Enabled = false;
+                btn_ToStop.Enabled = true;
+            }
+        }
+        #region 主动委托表格添加行与写入数据源
+        /// <summary>
+        /// The first value creates the row and later values fill cells by index. Values past the
+        /// last column are dropped, and an empty array adds no row.
+        /// </summary>
+        private void AddGridRow(DataGridView dgv, object[] os)
+        {
+            if (this.InvokeRequired)
+            {
+                AddGridRowHandler handler = new AddGridRowHandler(AddGridRow);
+                this.Invoke(handler, new object[] { dgv, os });
+            }
+            else
+            {
+                if (os.Length>0)
+                {
+                    dgv.Rows.Add(os[0]);
+                    for (int i = 1; i < os.Length; i++)
+                    {
+                        if (i >= dgv.ColumnCount)
+                        {
+                            break;
+                        }
+                        dgv.Rows[dgv.RowCount - 1].Cells[i].Value = os[i];
+                    }
+
+                }
+            }
+        }
+        #endregion
+        #region 主动委托表格数据写入数据源
+        //委托表格数据绑定数据源
+        private void SetGridDataSource(DataGridView dgv, DataTable dt)
+        {
+            if (this.InvokeRequired)
+            {
+                BindGridCallback handler = new BindGridCallback(SetGridDataSource);
+                object[] se = new object[] { dgv, dt };
+                this.Invoke(handler, se);
+            }
+            else
+            {
+                dgv.DataSource = dt;
+            }
+        }
+        #endregion
+        #region 主动委托向富文本框中写入数据
+        //委托向富文本框中写入数据
+        private void AppendLog(TextBox t, string str)
+        {
+            if (this.InvokeRequired)
+            {
+                AppendLogHandler handler = new AppendLogHandler(AppendLog);
+                object[] o = new object[] { t, str };
+                this.Invoke(handler, o);
+            }
+            else
+            {
+                // This runs on the UI thread only, reached through Invoke from workers.
+                t.AppendText(str);
+            }
+        }
+        #endregion
+
+        private void LoadSites()
+        {
+
+            string cateTxt = ShareMethods.GetFileInfo(sessionCookie);
+            // Lines that do not match proxyUserName are skipped. Matches are listed as
+            // "name→info", keyed by id.
+            string[] strs = Regex.Split(cateTxt, Environment.NewLine);
+            for (int i = 0; i < strs.Length; i++)
+            {
+                string s = strs[i];
+                if (Regex.IsMatch(s, proxyUserName))
+                {
+                    productsTable.Rows.Add(Regex.Match(s, proxyUserName).Groups["id"].Value, string.Format("{0}→{1}", Regex.Match(s, proxyUserName).Groups["name"].Value, Regex.Match(s, proxyUserName).Groups["info"].Value));
+                }
+            }
+            categoryCombo.DisplayMember = "name";
+            categoryCombo.ValueMember = "id";
+            categoryCombo.DataSource = productsTable;
+            // This selects the third row from the end, for example index 7 of 10. With two rows it
+            // clears the selection. With fewer than two rows the index is below -1 and the setter
+            // throws.
+            categoryCombo.SelectedIndex = productsTable.Rows.Count - 3;
+
+        }
+    }
+}
