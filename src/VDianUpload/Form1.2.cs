@@ -10,11 +10,6 @@ namespace VDianUpload
 {
     public partial class Form1 : Form
     {
-        public Form1()
-        {
-            this.InitializeComponent();
-        }
-
         /// <summary>
         /// Builds every control with layout suspended, so sizes and anchors settle once at the end.
         /// </summary>
@@ -442,7 +437,7 @@ namespace VDianUpload
             this.showPasswordCheck.TabIndex = 4;
             this.showPasswordCheck.Text = StringTable.Strings.Get(6636);
             this.showPasswordCheck.UseVisualStyleBackColor = true;
-            this.showPasswordCheck.CheckedChanged += new EventHandler(this.ShowPasswordCheck_CheckedChanged);
+            this.showPasswordCheck.CheckedChanged += new EventHandler(this.TogglePasswordDisplay);
             // 
             // addProductButton
             // 
@@ -893,7 +888,7 @@ namespace VDianUpload
             this.browseFolderButton.TabIndex = 24;
             this.browseFolderButton.Text = StringTable.Strings.Get(9024);
             this.browseFolderButton.UseVisualStyleBackColor = true;
-            this.browseFolderButton.Click += new EventHandler(this.SelectFolderButton_Click);
+            this.browseFolderButton.Click += new EventHandler(this.ImportFile_Click);
             // 
             // testProxyButton
             // 
@@ -1076,7 +1071,7 @@ namespace VDianUpload
             this.loadTemplateButton.TabIndex = 40;
             this.loadTemplateButton.Text = StringTable.Strings.Get(9648);
             this.loadTemplateButton.UseVisualStyleBackColor = true;
-            this.loadTemplateButton.Click += new EventHandler(this.UploadSelectedRows);
+            this.loadTemplateButton.Click += new EventHandler(this.SubmitSelectedRecords);
             // 
             // saveTemplateButton
             // 

@@ -16,9 +16,6 @@ namespace VDianUpload
 {
     public partial class Form1 : Form
     {
-        public Form1() {
-            InitializeComponent();
-        }
         protected override void OnClosing(CancelEventArgs e) {
             // Yes sets stopRequested so running work can see the shutdown. No cancels the close.
             if (MessageBox.Show(this, versionConfig.exitPrompt, versionConfig.exitTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
@@ -84,27 +81,27 @@ namespace VDianUpload
             accountTable = new DataTable();
             accountTable.Columns.Add("Checked", typeof(Boolean));
             accountTable.Columns.Add("Num", typeof(Int32));
-            accountTable.Columns.Add("shopName");
-            accountTable.Columns.Add("prefixTitle");
-            accountTable.Columns.Add("suffixTitle");
-            accountTable.Columns.Add("keyWord");
+            accountTable.Columns.Add("添加机器任务名");
+            accountTable.Columns.Add("微店账号");
+            accountTable.Columns.Add("微店密码");
+            accountTable.Columns.Add("user_udid");
             accountTable.Columns.Add("beginPrice");
             LoadRecords();
             productGrid.DataSource = accountTable;
             // The grid shows only designer columns, so their DataPropertyName must match the
-            // column names of dtRemoteBaobeiCate.
+            // column names of resultTable.
             downloadGrid.AutoGenerateColumns = false;
-            dtRemoteBaobeiCate = new DataTable();
-            dtRemoteBaobeiCate.Columns.Add("Checked", typeof(Boolean));
-            dtRemoteBaobeiCate.Columns.Add("Num", typeof(Int32));
-            dtRemoteBaobeiCate.Columns.Add("cateId");
-            dtRemoteBaobeiCate.Columns.Add("cateName");
-            dtRemoteBaobeiCate.Columns.Add("shopName");
-            dtRemoteBaobeiCate.Columns.Add("sellerUserId");
-            dtRemoteBaobeiCate.Columns.Add("cookie");
-            dtRemoteBaobeiCate.Columns.Add("token");
-            dtRemoteBaobeiCate.Columns.Add("remark");
-            downloadGrid.DataSource = dtRemoteBaobeiCate;
+            resultTable = new DataTable();
+            resultTable.Columns.Add("Checked", typeof(Boolean));
+            resultTable.Columns.Add("Num", typeof(Int32));
+            resultTable.Columns.Add("cateId");
+            resultTable.Columns.Add("cateName");
+            resultTable.Columns.Add("shopName");
+            resultTable.Columns.Add("sellerUserId");
+            resultTable.Columns.Add("cookie");
+            resultTable.Columns.Add("token");
+            resultTable.Columns.Add("remark");
+            downloadGrid.DataSource = resultTable;
             importTable = new DataTable();
             importTable.Columns.Add("Num", typeof(Int32));
             importTable.Columns.Add("name");
@@ -145,7 +142,7 @@ namespace VDianUpload
             try {
                 // This has a 5-second timeout and GBK decoding. On failure accessToken keeps its
                 // previous value.
-                string htmlStr = Network.HttpClientHelper.Request(netTimeurl, 5000, "GBK", false);
+                string htmlStr = Network.HttpClientHelper.Request(infoText, 5000, "GBK", false);
                 accessToken = Regex.Match(htmlStr, loginEndpoint).Groups["date"].Value;
             }
             catch {
@@ -171,7 +168,7 @@ namespace VDianUpload
             }
         }
         /// <summary>
-        /// The table must have a "Checked" column, as accountTable and dtRemoteBaobeiCate do.
+        /// The table must have a "Checked" column, as accountTable and resultTable do.
         /// </summary>
         private void CkAllCheck(DataTable dt) {
             foreach (DataRow dr in dt.Rows) {
@@ -196,7 +193,7 @@ namespace VDianUpload
             }
         }
         /// <summary>
-        /// Mirror of DisableControls. removeRowButton, saveButton and btn_ToStop take the opposite
+        /// Mirror of DisableControls. removeRowButton, saveButton and uploadStopButton take the opposite
         /// state of every other control.
         /// </summary>
         private void EnableControls() {
@@ -233,13 +230,13 @@ namespace VDianUpload
                 browseFolderButton.Enabled = true;
                 enableProxyCheck.Enabled = true;
                 delayUpDown2.Enabled = true;
-                btn_setTemlate.Enabled = true;
+                fixedPriceCheck.Enabled = true;
                 fixedPrice.Enabled = true;
                 debugModeCheck.Enabled = true;
                 fixedAccount.Enabled = true;
                 exportButton.Enabled = true;
                 delayUpDown.Enabled = true;
-                titleOptionButton.Enabled = true;
+                hiddenOptionCheck.Enabled = true;
                 proxyPortTextBox.Enabled = true;
                 proxyHostTextBox.Enabled = true;
                 testProxyButton.Enabled = true;
@@ -252,11 +249,11 @@ namespace VDianUpload
                 saveTemplateButton.Enabled = true;
                 chooseTemplateButton.Enabled = true;
                 loadTemplateButton.Enabled = true;
-                btn_ToStop.Enabled = false;
+                uploadStopButton.Enabled = false;
             }
         }
         /// <summary>
-        /// This locks the inputs during a run. Only removeRowButton, saveButton and btn_ToStop
+        /// This locks the inputs during a run. Only removeRowButton, saveButton and uploadStopButton
         /// become enabled.
         /// </summary>
         private void DisableControls() {
@@ -292,13 +289,13 @@ namespace VDianUpload
                 browseFolderButton.Enabled = false;
                 enableProxyCheck.Enabled = false;
                 delayUpDown2.Enabled = false;
-                btn_setTemlate.Enabled = false;
+                fixedPriceCheck.Enabled = false;
                 fixedPrice.Enabled = false;
                 debugModeCheck.Enabled = false;
                 fixedAccount.Enabled = false;
                 exportButton.Enabled = false;
                 delayUpDown.Enabled = false;
-                titleOptionButton.Enabled = false;
+                hiddenOptionCheck.Enabled = false;
                 proxyPortTextBox.Enabled = false;
                 proxyHostTextBox.Enabled = false;
                 testProxyButton.Enabled = false;
@@ -311,7 +308,7 @@ namespace VDianUpload
                 saveTemplateButton.Enabled = false;
                 chooseTemplateButton.Enabled = false;
                 loadTemplateButton.Enabled = false;
-                btn_ToStop.Enabled = true;
+                uploadStopButton.Enabled = true;
             }
         }
         #region 主动委托表格添加行与写入数据源
@@ -396,10 +393,9 @@ namespace VDianUpload
             categoryCombo.DisplayMember = "name";
             categoryCombo.ValueMember = "id";
             categoryCombo.DataSource = productsTable;
-            // This selects the third row from the end, for example index 7 of 10. With two rows it
-            // clears the selection. With fewer than two rows the index is below -1 and the setter
-            // throws.
-            categoryCombo.SelectedIndex = productsTable.Rows.Count - 3;
+            // This selects the third row from the end, for example index 7 of 10. With two rows or
+            // fewer it clears the selection.
+            categoryCombo.SelectedIndex = Math.Max(productsTable.Rows.Count - 3, -1);
 
         }
     }

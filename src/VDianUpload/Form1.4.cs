@@ -110,7 +110,7 @@ namespace VDianUpload
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PrintRecords(object sender, EventArgs e)
         {
-            this.kuir5tURUr(this.accountTable);
+            this.CkAllCheck(this.accountTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -196,7 +196,7 @@ namespace VDianUpload
                 this.importPattern = Ini.IniReadValue(StringTable.Strings.DTEnPh8BYM(0x44A4), StringTable.Strings.DTEnPh8BYM(0x44B4)).Replace(StringTable.Strings.DTEnPh8BYM(0x44CA), StringTable.Strings.DTEnPh8BYM(0x44D2));
                 string fileInfo = ShareMethods.GetFileInfo(this.openFileDialog.FileName);
                 // The selection table is emptied even if no line in the file matches.
-                this.VMIVjMPOCO.Clear();
+                this.resultTable.Clear();
                 int num = 0;
                 foreach (string str2 in Regex.Split(fileInfo, StringTable.Strings.DTEnPh8BYM(0x44D8)))
                 {
@@ -205,7 +205,7 @@ namespace VDianUpload
                         Match match = Regex.Match(str2, this.importPattern);
                         // Imported rows start checked, so they are all selected for transfer or
                         // export by default.
-                        this.VMIVjMPOCO.Rows.Add(new object[] {
+                        this.resultTable.Rows.Add(new object[] {
                             true, ++num, match.Groups[StringTable.Strings.DTEnPh8BYM(0x44E0)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x44F0)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x4504)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x451C)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x452A)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x453E)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x454E)].Value
                          });
                         // For unregistered copies the import stops once num reaches failedCount,
@@ -228,33 +228,33 @@ namespace VDianUpload
         {
             // The new row takes the next number after the current count, and its name field uses
             // that same number.
-            int num = this.VMIVjMPOCO.Rows.Count + 1;
-            this.VMIVjMPOCO.Rows.Add(new object[] { true, num, Application.StartupPath, string.Format(StringTable.Strings.DTEnPh8BYM(0x4580), this.defaultSource), string.Format(StringTable.Strings.DTEnPh8BYM(0x45A0), num), StringTable.Strings.DTEnPh8BYM(0x45B0), StringTable.Strings.DTEnPh8BYM(0x45BC), "", "" });
+            int num = this.resultTable.Rows.Count + 1;
+            this.resultTable.Rows.Add(new object[] { true, num, Application.StartupPath, string.Format(StringTable.Strings.DTEnPh8BYM(0x4580), this.defaultSource), string.Format(StringTable.Strings.DTEnPh8BYM(0x45A0), num), StringTable.Strings.DTEnPh8BYM(0x45B0), StringTable.Strings.DTEnPh8BYM(0x45BC), "", "" });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearImport(object sender, EventArgs e)
         {
             // Clear removes the rows but keeps the columns, so the grid's layout is unchanged.
-            this.VMIVjMPOCO.Clear();
+            this.resultTable.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PrintImport(object sender, EventArgs e)
         {
-            this.kuir5tURUr(this.VMIVjMPOCO);
+            this.CkAllCheck(this.resultTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportImport(object sender, EventArgs e)
         {
-            this.UncheckAllRows(this.VMIVjMPOCO);
+            this.UncheckAllRows(this.resultTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeleteImportRows(object sender, EventArgs e)
         {
-            DataRow[] rowArray = this.VMIVjMPOCO.Select(StringTable.Strings.DTEnPh8BYM(0x45C2));
+            DataRow[] rowArray = this.resultTable.Select(StringTable.Strings.DTEnPh8BYM(0x45C2));
             if (rowArray.Length <= 0)
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x45DE));
@@ -265,14 +265,14 @@ namespace VDianUpload
                 {
                     foreach (DataRow row in rowArray)
                     {
-                        this.VMIVjMPOCO.Rows.Remove(row);
+                        this.resultTable.Rows.Remove(row);
                     }
                     // These rows are not backed by a file, so they are renumbered in place from 1.
                     // Deleting row 2 of rows 1 to 4 leaves 1, 2, 3, which keeps Count + 1 in
                     // AddImportRow next in sequence.
-                    for (int num = 1; num <= this.VMIVjMPOCO.Rows.Count; num++)
+                    for (int num = 1; num <= this.resultTable.Rows.Count; num++)
                     {
-                        this.VMIVjMPOCO.Rows[num - 1][StringTable.Strings.DTEnPh8BYM(0x45F6)] = num;
+                        this.resultTable.Rows[num - 1][StringTable.Strings.DTEnPh8BYM(0x45F6)] = num;
                     }
                 }
                 catch (Exception exception)
@@ -287,7 +287,7 @@ namespace VDianUpload
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TransferToResult(object sender, EventArgs e)
         {
-            DataRow[] rowArray = this.VMIVjMPOCO.Select(StringTable.Strings.DTEnPh8BYM(0x462A));
+            DataRow[] rowArray = this.resultTable.Select(StringTable.Strings.DTEnPh8BYM(0x462A));
             if (rowArray.Length <= 0)
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x4646));
@@ -331,7 +331,7 @@ namespace VDianUpload
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportSelectedRows(object sender, EventArgs e)
         {
-            DataRow[] rowArray = this.VMIVjMPOCO.Select(StringTable.Strings.DTEnPh8BYM(0x47B2));
+            DataRow[] rowArray = this.resultTable.Select(StringTable.Strings.DTEnPh8BYM(0x47B2));
             if (rowArray.Length <= 0)
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x47CE));

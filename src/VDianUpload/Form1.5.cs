@@ -63,7 +63,7 @@ namespace VDianUpload
 
                 // The licence is checked once per link, so losing it stops the run at the next
                 // link. Rows added before that stay in the grid.
-                if (!rGErcmATRo()) //无授权时直接退出
+                if (!DateNetState()) //无授权时直接退出
                 {
                     stopRequested = true;
                     EnableControls();
@@ -118,23 +118,23 @@ namespace VDianUpload
                         {
                             downloaded.Add(imageUrl);
                             string imageEntry = string.Format(StringTable.Strings.DTEnPh8BYM(18926), fileName, defaultSource);
-                            // index 1 means this is the first image of the link, so a new row is
-                            // added. Later images go into the last row of VMIVjMPOCO, which relies
-                            // on this link's row still being the last one.
-                            if (index == 1)
+                            // The first image saved for the link adds a new row, even when an
+                            // earlier download failed. Later images go into the last row of
+                            // resultTable, which relies on this link's row still being the last one.
+                            if (downloaded.Count == 1)
                             {
                                 SetGridDataSource(downloadGrid, null); //先退出编辑状态
-                                DataRowCollection rows = VMIVjMPOCO.Rows;
+                                DataRowCollection rows = resultTable.Rows;
                                 // The second value is a 1-based row number. It is taken from Count
                                 // before Add, so with 4 rows the new one gets 5.
-                                object[] values = new object[] { true, VMIVjMPOCO.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
+                                object[] values = new object[] { true, resultTable.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
                                 rows.Add(values);
-                                SetGridDataSource(downloadGrid, VMIVjMPOCO);
+                                SetGridDataSource(downloadGrid, resultTable);
                             }
                             else
                             {
-                                VMIVjMPOCO.Rows[VMIVjMPOCO.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18942)] = VMIVjMPOCO.Rows[VMIVjMPOCO.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18964)].ToString() + imageEntry;
-                                SetGridDataSource(downloadGrid, VMIVjMPOCO);
+                                resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18942)] = resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18964)].ToString() + imageEntry;
+                                SetGridDataSource(downloadGrid, resultTable);
                             }
                         }
                         index++;
@@ -147,8 +147,8 @@ namespace VDianUpload
                         MessageBox.Show(StringTable.Strings.DTEnPh8BYM(18986));
                         continue;
                     }
-                    // The pattern is chosen from what page.H07inSIXE() returns.
-                    string detailPattern = page.H07inSIXE() == StringTable.Strings.DTEnPh8BYM(19018) ? PageScraper.DetailUrl : PageScraper.QloBlitCD;
+                    // The pattern is chosen from what page.Status() returns.
+                    string detailPattern = page.Status() == StringTable.Strings.DTEnPh8BYM(19018) ? PageScraper.DetailUrl : PageScraper.ExtraSetting;
                     string detailUrl = Regex.Match(page.Content(), detailPattern).Groups[StringTable.Strings.DTEnPh8BYM(19032)].Value;
                     if (detailUrl.IndexOf("//") == 0)
                     {
@@ -158,7 +158,7 @@ namespace VDianUpload
                     if (detailUrl != "")
                     {
                         string detailHtml = ShareMethods.GetHttp(detailUrl, 5000, StringTable.Strings.DTEnPh8BYM(19072), true);
-                        string imagePattern = page.H07inSIXE() == StringTable.Strings.DTEnPh8BYM(19088) ? PageScraper.LogFile : PageScraper.OutputFolder;
+                        string imagePattern = page.Status() == StringTable.Strings.DTEnPh8BYM(19088) ? PageScraper.LogFile : PageScraper.OutputFolder;
                         foreach (Match match in Regex.Matches(detailHtml, imagePattern))
                         {
                             if (stopRequested)
@@ -177,18 +177,18 @@ namespace VDianUpload
                             {
                                 downloaded.Add(match.Groups[StringTable.Strings.DTEnPh8BYM(19192)].Value);
                                 string imageEntry = string.Format(StringTable.Strings.DTEnPh8BYM(19216), fileName, defaultSource);
-                                if (index == 1)
+                                if (downloaded.Count == 1)
                                 {
                                     SetGridDataSource(downloadGrid, null); //先退出编辑状态
-                                    DataRowCollection rows = VMIVjMPOCO.Rows;
-                                    object[] values = new object[] { true, VMIVjMPOCO.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
+                                    DataRowCollection rows = resultTable.Rows;
+                                    object[] values = new object[] { true, resultTable.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
                                     rows.Add(values);
-                                    SetGridDataSource(downloadGrid, VMIVjMPOCO);
+                                    SetGridDataSource(downloadGrid, resultTable);
                                 }
                                 else
                                 {
-                                    VMIVjMPOCO.Rows[VMIVjMPOCO.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19232)] = VMIVjMPOCO.Rows[VMIVjMPOCO.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19254)].ToString() + imageEntry;
-                                    SetGridDataSource(downloadGrid, VMIVjMPOCO);
+                                    resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19232)] = resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19254)].ToString() + imageEntry;
+                                    SetGridDataSource(downloadGrid, resultTable);
                                 }
                             }
                             index++;
@@ -326,9 +326,13 @@ namespace VDianUpload
         //替换资料中的指定文字
         private void ReplaceAll_Click(object sender, EventArgs e)
         {
+            // string.Replace throws ArgumentException on an empty find text, so there is nothing to do.
+            if (proxyPortTextBox.Text == "")
+            {
+                return;
+            }
             foreach (DataRow row in importTable.Rows)
             {
-                // string.Replace throws ArgumentException when proxyPortTextBox is empty.
                 row[StringTable.Strings.DTEnPh8BYM(19750)] = row[StringTable.Strings.DTEnPh8BYM(19776)].ToString().Replace(proxyPortTextBox.Text, proxyHostTextBox.Text);
             }
         }

@@ -32,9 +32,10 @@ namespace VDianUpload
             {
                 HttpWebRequest httpWebRequest = null;
                 WebResponse webResponse = null;
+                FileStream fileStream = null;
                 try
                 {
-                    FileStream fileStream = new FileStream(native, FileMode.Open, FileAccess.Read);
+                    fileStream = new FileStream(native, FileMode.Open, FileAccess.Read);
                     string text = StringTable.Strings.Get(20408);
                     byte[] bytes = Encoding.ASCII.GetBytes(StringTable.Strings.Get(20488) + text + StringTable.Strings.Get(20500));
                     httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(csvPath));
@@ -116,6 +117,11 @@ namespace VDianUpload
                 }
                 finally
                 {
+                    // The file is closed on every attempt, so a retry can open it again.
+                    if (fileStream != null)
+                    {
+                        fileStream.Close();
+                    }
                     // The request is aborted only when a response was received. The connection
                     // stays kept alive otherwise.
                     if (webResponse != null)
@@ -164,7 +170,7 @@ namespace VDianUpload
                 }
                 // The licence is checked again before each account, so a run can stop partway
                 // through the account list.
-                if (!CheckLicense())
+                if (!DateNetState())
                 {
                     this.stopRequested = true;
                     EnableControls();
@@ -327,7 +333,7 @@ namespace VDianUpload
                             string strDeliveryTemplate = dataRow2[StringTable.Strings.Get(23250)].ToString();
                             // When checked, the delivery template column is overridden by the
                             // fixedPrice value.
-                            if (txCheckbox.Checked)
+                            if (fixedPriceCheck.Checked)
                             {
                                 strDeliveryTemplate = fixedPrice.Value.ToString();
                             }
@@ -420,6 +426,11 @@ namespace VDianUpload
         {
             // Only cells in the named link column open an address. Clicks in other columns are
             // ignored.
+            // A header double-click has row index -1 and opens nothing.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             if (resultGrid.Columns[e.ColumnIndex].Name == StringTable.Strings.Get(23988))
             {
                 Network.HttpClientHelper.OpenUrl((string)resultGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);

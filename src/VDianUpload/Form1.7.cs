@@ -206,6 +206,15 @@ namespace VDianUpload
             EnableControls();
         }
 
+        /// <summary>
+        /// 停止抢宝贝：SearchRecords 与 SubmitSelectedRecords 见到停止标志后直接返回，这里重新开启界面
+        /// </summary>
+        private void StopUpload(object sender, EventArgs e)
+        {
+            stopRequested = true;
+            EnableControls();
+        }
+
         private void SelectAllRows(object sender, EventArgs e)
         {
             foreach (DataGridViewRow rw in resultGrid2.Rows)

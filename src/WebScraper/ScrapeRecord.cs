@@ -225,7 +225,7 @@ namespace WebScraper
 
             try
             {
-                DataTable dt = DataAccess.SqlHelper.ExecuteDataset(sql, prarmArr);
+                DataTable dt = DataAccess.SqlHelper.GetDataTable(sql, prarmArr);
             }
             catch (Exception e)
             {
@@ -242,7 +242,7 @@ namespace WebScraper
             string sql = NativeLoader.LoadEncryptedString(34256);
             try
             {
-                DataTable dt = DataAccess.SqlHelper.ExecuteDataset(sql, null);
+                DataTable dt = DataAccess.SqlHelper.GetDataTable(sql, null);
                 ScrapeRecord item;
                 foreach (DataRow r in dt.Rows)
                 {
@@ -263,7 +263,7 @@ namespace WebScraper
             strSql.Append(NativeLoader.LoadEncryptedString(34298));
             try
             {
-                return DataAccess.SqlHelper.ExecuteDataset(strSql.ToString(), null);
+                return DataAccess.SqlHelper.GetDataTable(strSql.ToString(), null);
             }
             catch (Exception e)
             {
