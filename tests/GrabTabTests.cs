@@ -1,0 +1,39 @@
+using System.Windows.Forms;
+using VDianUpload;
+using Xunit;
+
+namespace PRITAZA.Tests
+{
+    public class GrabTabTests
+    {
+        [Fact]
+        public void ListingWithoutAShopAsksForOne()
+        {
+            Form1 form = Ui.Open();
+            Assert.Equal(new[] { "请选任务对应的店铺用户名" }, Ui.Answer(DialogResult.OK, () => Ui.Click(form, "previewButton")));
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void ListingLooksTheShopUpAmongTheAccounts()
+        {
+            Form1 form = Ui.Open();
+            ComboBox shops = Ui.Get<ComboBox>(form, "categoryBox");
+            shops.SelectedIndex = 1;
+            Assert.Equal(new[] { "提取宝贝任务不存在" }, Ui.Answer(DialogResult.OK, () => Ui.Click(form, "previewButton")));
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void StopEnablesTheControlsAgain()
+        {
+            Form1 form = Ui.Open();
+            Ui.Call(form, "DisableControls");
+            Ui.Click(form, "uploadStopButton");
+            Assert.True(Ui.Get<bool>(form, "stopRequested"));
+            Assert.False(Ui.Get<Button>(form, "uploadStopButton").Enabled);
+            Assert.True(Ui.Get<Button>(form, "previewButton").Enabled);
+            Ui.Close(form);
+        }
+    }
+}
