@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 using VDianUpload;
 using Xunit;
@@ -21,6 +22,22 @@ namespace PRITAZA.Tests
             ComboBox shops = Ui.Get<ComboBox>(form, "categoryBox");
             shops.SelectedIndex = 1;
             Assert.Equal(new[] { "提取宝贝任务不存在" }, Ui.Answer(DialogResult.OK, () => Ui.Click(form, "previewButton")));
+            Ui.Close(form);
+        }
+
+        [Fact]
+        public void ListingTakesAReplyWithoutTheStringWrapperAsNoAnswer()
+        {
+            Form1 form = Ui.Open();
+            ComboBox shops = Ui.Get<ComboBox>(form, "categoryBox");
+            shops.SelectedIndex = 1;
+            Ui.Get<DataTable>(form, "accountTable").Rows[0]["添加机器任务名"] = shops.Text;
+            using (ShareMethodsTests.Server server = new ShareMethodsTests.Server())
+            {
+                // The login service's address is hidden: point it at a server whose reply is a page, not the service's answer.
+                Ui.Set(form, "delimiter", server.Url + "utf8");
+                Assert.EndsWith("服务器繁忙操作失败", Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "previewButton"))));
+            }
             Ui.Close(form);
         }
 

@@ -82,7 +82,7 @@ namespace PRITAZA.Tests
         /// <summary>
         /// An HTTP server on 127.0.0.1: /gbk and /utf8 answer 中文, anything else 404.
         /// </summary>
-        private sealed class Server : IDisposable
+        internal sealed class Server : IDisposable
         {
             private readonly HttpListener listener = new HttpListener();
 

@@ -65,6 +65,11 @@ namespace PRITAZA.Tests
             return (T)target.GetType().GetField(name, Private).GetValue(target);
         }
 
+        public static void Set(object target, string name, object value)
+        {
+            target.GetType().GetField(name, Private).SetValue(target, value);
+        }
+
         public static object Call(object target, string name, params object[] args)
         {
             try

@@ -115,9 +115,11 @@ namespace Scraper
 					{
 						this.SetStatus(StringTable.StringLookup.Get(1658));
 					}
-					// The detail URL is built from Total and then Id, in that order. The Referer
-					// is the IdUrlFormat page for the same Id, with a 5000 ms timeout.
-					this.SetDetail(PageScraper.FetchWithCookies(string.Format(PageScraper.PageUrlFormat, this.Total(), this.Id()), 5000, StringTable.StringLookup.Get(1666), true, PageScraper.Cookies, string.Format(PageScraper.IdUrlFormat, this.Id())));
+					// The detail URL is built from Total and then Id, in that order. The cookies
+					// are set for its host, and the Referer is the IdUrlFormat page for the same
+					// Id, with a 5000 ms timeout.
+					string detailUrl = string.Format(PageScraper.PageUrlFormat, this.Total(), this.Id());
+					this.SetDetail(PageScraper.FetchWithCookies(detailUrl, 5000, StringTable.StringLookup.Get(1666), true, new Uri(detailUrl).Host, string.Format(PageScraper.IdUrlFormat, this.Id())));
 					// Image URL, alt text and date are set only when the detail page has an image
 					// match. Otherwise they stay null.
 					if (Regex.IsMatch(this.Detail(), this.imageUrlPattern))
@@ -253,13 +255,14 @@ namespace Scraper
 		public static string FetchHtml(string url, int timeout, string encoding, bool allowRedirect)
 		{
 			StringBuilder stringBuilder = new StringBuilder("");
+			HttpWebResponse response = null;
 			try
 			{
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 				request.AllowAutoRedirect = allowRedirect;
 				request.Timeout = timeout;
 				request.Method = StringTable.StringLookup.Get(2664);
-				HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+				response = (HttpWebResponse)request.GetResponse();
 				// With redirects off, GetResponse returns 3xx responses instead of following them.
 				// Any status above 300 yields an empty string, while 300 itself is read.
 				if (!allowRedirect && (int)response.StatusCode > 300)
@@ -276,6 +279,11 @@ namespace Scraper
 			}
 			catch
 			{
+				// A failed read still releases the response and its connection.
+				if (response != null)
+				{
+					response.Close();
+				}
 			}
 			// Every exception, including 4xx/5xx WebExceptions, is swallowed. An empty result
 			// therefore means both "failed" and "empty body".
@@ -286,14 +294,14 @@ namespace Scraper
 		public static string FetchWithCookies(string url, int timeout, string encoding, bool allowRedirect, string cookieDomain, string referer)
 		{
 			CookieContainer cookieContainer = new CookieContainer();
-			// Only ';'-separated parts containing the marker become cookies. A value is cut at its
-			// next '=', so "a=b=c" gives name "a" and value "b".
+			// Only ';'-separated parts containing the marker become cookies. The name ends at the
+			// first '=', so "a=b=c" gives name "a" and value "b=c".
 			string[] parts = PageScraper.Cookies.Split(new char[] { ';' });
 			foreach (string part in parts)
 			{
 				if (part.Contains(StringTable.StringLookup.Get(2674)))
 				{
-					string[] pair = part.Split(new char[] { '=' });
+					string[] pair = part.Split(new char[] { '=' }, 2);
 					Cookie cookie = new Cookie(pair[0].Trim(), pair[1].Trim());
 					cookie.Domain = cookieDomain;
 					try
@@ -308,6 +316,7 @@ namespace Scraper
 				}
 			}
 			StringBuilder stringBuilder = new StringBuilder("");
+			HttpWebResponse response = null;
 			try
 			{
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
@@ -324,7 +333,7 @@ namespace Scraper
 				{
 					request.Referer = referer;
 				}
-				HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+				response = (HttpWebResponse)request.GetResponse();
 				if (!allowRedirect && (int)response.StatusCode > 300)
 				{
 					request.Abort();
@@ -339,6 +348,11 @@ namespace Scraper
 			}
 			catch
 			{
+				// A failed read still releases the response and its connection.
+				if (response != null)
+				{
+					response.Close();
+				}
 			}
 			return stringBuilder.ToString();
 		}

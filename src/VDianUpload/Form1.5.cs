@@ -133,6 +133,7 @@ namespace VDianUpload
                             }
                             else
                             {
+                                SetGridDataSource(downloadGrid, null); //先退出编辑状态
                                 resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18942)] = resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18964)].ToString() + imageEntry;
                                 SetGridDataSource(downloadGrid, resultTable);
                             }
@@ -187,6 +188,7 @@ namespace VDianUpload
                                 }
                                 else
                                 {
+                                    SetGridDataSource(downloadGrid, null); //先退出编辑状态
                                     resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19232)] = resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19254)].ToString() + imageEntry;
                                     SetGridDataSource(downloadGrid, resultTable);
                                 }

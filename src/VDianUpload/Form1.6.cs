@@ -111,6 +111,11 @@ namespace VDianUpload
                 }
                 catch (Exception ex)
                 {
+                    // An HTTP error status carries its response, which the finally closes.
+                    if (ex is WebException)
+                    {
+                        webResponse = ((WebException)ex).Response;
+                    }
                     // Any failure, such as a missing file, timeout or HTTP error, is only logged
                     // so the loop can try again.
                     AppendLog(logBox, string.Format(StringTable.Strings.Get(21502), DateTime.Now.ToString(StringTable.Strings.Get(21546)), file, ex.Message));
@@ -188,12 +193,16 @@ namespace VDianUpload
                 });
                 //获取连接
                 string text = ShareMethods.GetHttp(str2, 5000, StringTable.Strings.Get(21812), false);
-                // The reply is cut at a marker and then decoded. An empty reply means the login
-                // request got no answer.
-                if (text != "")
+                // The reply is cut at a marker and then decoded. An empty reply, or one without the
+                // marker such as an error page, means the login request got no answer.
+                if (text != "" && text.Contains(StringTable.Strings.Get(21826)))
                 {
                     text = text.Substring(0, text.IndexOf(StringTable.Strings.Get(21826))).Replace(StringTable.Strings.Get(21848), "");
                     text = ShareMethods.DecodeStr(text);
+                }
+                else
+                {
+                    text = "";
                 }
                 // The checks run in a fixed order: no answer, account error, conflict, banned.
                 // Only after these is a successful reply pattern required. The detail pattern is
@@ -265,7 +274,7 @@ namespace VDianUpload
                             }
                             // num4 counts only images that uploaded, so the limit is measured
                             // against successes.
-                            if (num4 > maxParts)
+                            if (num4 >= maxParts)
                             {
                                 AppendLog(logBox, string.Format(StringTable.Strings.Get(22700), DateTime.Now.ToString(StringTable.Strings.Get(22790)), dataRow2[StringTable.Strings.Get(22810)], maxParts));
                                 break;

@@ -59,13 +59,17 @@ namespace VDianUpload
 
             string str_query = ShareMethods.GetHttp(request_url, 5000, "", false);
 
-            if (str_query != "")
+            // Only the text inside the XML string wrapper is passed to DecodeStr. A reply without
+            // the closing </string>, such as an error page, counts as no answer.
+            if (str_query.Contains("</string>"))
             {
-                // The reply must contain a closing </string>; only the text inside the XML string
-                // wrapper is passed to DecodeStr.
                 str_query = str_query.Substring(0, str_query.IndexOf("</string>")).Replace("<string xmlns=\"http://tempuri.org/\">", "");
 
                 str_query = ShareMethods.DecodeStr(str_query);
+            }
+            else
+            {
+                str_query = "";
             }
 
             // The checks run in this order and the first match wins, so a reply matching an error
@@ -295,11 +299,16 @@ namespace VDianUpload
 
             string str_query = ShareMethods.GetHttp(request_url, 5000, "", false);
 
-            if (str_query != "")
+            // As in SearchRecords, a reply without the closing </string> counts as no answer.
+            if (str_query.Contains("</string>"))
             {
                 str_query = str_query.Substring(0, str_query.IndexOf("</string>")).Replace("<string xmlns=\"http://tempuri.org/\">", "");
 
                 str_query = ShareMethods.DecodeStr(str_query);
+            }
+            else
+            {
+                str_query = "";
             }
 
             if (str_query == "")

@@ -277,13 +277,14 @@ namespace WebScraper
         public static string FetchPage(string url, int timeout, string charset, bool autoredirect)
         {
             StringBuilder szBuffer = new StringBuilder("");
+            HttpWebResponse HttpWResp = null;
             try
             {
                 HttpWebRequest Http = (HttpWebRequest)WebRequest.Create(url);
                 Http.AllowAutoRedirect = autoredirect;
                 Http.Timeout = timeout;
                 Http.Method = "GET";
-                HttpWebResponse HttpWResp = (HttpWebResponse)Http.GetResponse();
+                HttpWResp = (HttpWebResponse)Http.GetResponse();
                 if ((!autoredirect) && (int)HttpWResp.StatusCode > 300)
                 {
                     Http.Abort();
@@ -297,7 +298,13 @@ namespace WebScraper
                 HttpWResp.Close();
             }
             catch
-            { }
+            {
+                // A failed read still releases the response and its connection.
+                if (HttpWResp != null)
+                {
+                    HttpWResp.Close();
+                }
+            }
             return szBuffer.ToString();
         }
         /// <summary>
@@ -307,9 +314,8 @@ namespace WebScraper
         public static string FetchWithCookies(string url, int timeout, string charset, bool autoredirect, string domain, string referer)
         {
             CookieContainer cookieContainer = new CookieContainer();
-            // Each ';'-separated piece must hold '=' to become a cookie; only the text between the
-            // first and second '=' is kept as the value, so a value that itself contains '=' is
-            // cut short.
+            // Each ';'-separated piece must hold '=' to become a cookie; the name ends at the first
+            // '=' and the rest, '=' included, is the value.
             string[] cookstr = CookieHeader.Split(';');
             string[] istr;
             Cookie ck;
@@ -319,7 +325,7 @@ namespace WebScraper
                 {
                     continue;
                 }
-                istr = str.Split('=');
+                istr = str.Split(new char[] { '=' }, 2);
                 ck = new Cookie(istr[0].Trim().ToString(), istr[1].Trim().ToString());
                 // Every cookie gets the same domain; if the domain is empty or does not fit, Add
                 // throws and that cookie is skipped silently.
@@ -333,6 +339,7 @@ namespace WebScraper
             }
 
             StringBuilder szBuffer = new StringBuilder("");
+            HttpWebResponse HttpWResp = null;
             try
             {
                 HttpWebRequest Http = (HttpWebRequest)WebRequest.Create(url);
@@ -346,7 +353,7 @@ namespace WebScraper
                 {
                     Http.Referer = referer;
                 }
-                HttpWebResponse HttpWResp = (HttpWebResponse)Http.GetResponse();
+                HttpWResp = (HttpWebResponse)Http.GetResponse();
                 // With redirects off, any status above 300 is treated as a failure and returns
                 // empty, as if nothing was read.
                 if ((!autoredirect) && (int)HttpWResp.StatusCode > 300)
@@ -362,7 +369,13 @@ namespace WebScraper
                 HttpWResp.Close();
             }
             catch
-            { }
+            {
+                // A failed read still releases the response and its connection.
+                if (HttpWResp != null)
+                {
+                    HttpWResp.Close();
+                }
+            }
             return szBuffer.ToString();
         }
         /// <summary>
