@@ -34,7 +34,8 @@ namespace PRITAZA.Tests
             Ui.Get<DataTable>(form, "accountTable").Rows[0]["添加机器任务名"] = shops.Text;
             using (ShareMethodsTests.Server server = new ShareMethodsTests.Server())
             {
-                // The login service's address is hidden: point it at a server whose reply is a page, not the service's answer.
+                // The login service's address is hidden: point it at a server whose reply is a
+                // page, not the service's answer.
                 Ui.Set(form, "delimiter", server.Url + "utf8");
                 Assert.EndsWith("服务器繁忙操作失败", Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "previewButton"))));
             }
