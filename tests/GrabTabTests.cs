@@ -11,7 +11,7 @@ namespace PRITAZA.Tests
         public void ListingWithoutAShopAsksForOne()
         {
             Form1 form = Ui.Open();
-            Assert.Equal(new[] { "请选任务对应的店铺用户名" }, Ui.Answer(DialogResult.OK, () => Ui.Click(form, "previewButton")));
+            Assert.Equal(new[] { "请选任务对应的店铺用户名" }, Ui.Answer(DialogResult.OK, () => Ui.Click(form, "grabButton")));
             Ui.Close(form);
         }
 
@@ -19,9 +19,9 @@ namespace PRITAZA.Tests
         public void ListingLooksTheShopUpAmongTheAccounts()
         {
             Form1 form = Ui.Open();
-            ComboBox shops = Ui.Get<ComboBox>(form, "categoryBox");
+            ComboBox shops = Ui.Get<ComboBox>(form, "grabTaskBox");
             shops.SelectedIndex = 1;
-            Assert.Equal(new[] { "提取宝贝任务不存在" }, Ui.Answer(DialogResult.OK, () => Ui.Click(form, "previewButton")));
+            Assert.Equal(new[] { "提取宝贝任务不存在" }, Ui.Answer(DialogResult.OK, () => Ui.Click(form, "grabButton")));
             Ui.Close(form);
         }
 
@@ -29,7 +29,7 @@ namespace PRITAZA.Tests
         public void ListingTakesAReplyWithoutTheStringWrapperAsNoAnswer()
         {
             Form1 form = Ui.Open();
-            ComboBox shops = Ui.Get<ComboBox>(form, "categoryBox");
+            ComboBox shops = Ui.Get<ComboBox>(form, "grabTaskBox");
             shops.SelectedIndex = 1;
             Ui.Get<DataTable>(form, "accountTable").Rows[0]["添加机器任务名"] = shops.Text;
             using (ShareMethodsTests.Server server = new ShareMethodsTests.Server())
@@ -37,7 +37,7 @@ namespace PRITAZA.Tests
                 // The login service's address is hidden: point it at a server whose reply is a
                 // page, not the service's answer.
                 Ui.Set(form, "delimiter", server.Url + "utf8");
-                Assert.EndsWith("服务器繁忙操作失败", Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "previewButton"))));
+                Assert.EndsWith("服务器繁忙操作失败", Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "grabButton"))));
             }
             Ui.Close(form);
         }
@@ -47,10 +47,10 @@ namespace PRITAZA.Tests
         {
             Form1 form = Ui.Open();
             Ui.Call(form, "DisableControls");
-            Ui.Click(form, "uploadStopButton");
+            Ui.Click(form, "stopGrabButton");
             Assert.True(Ui.Get<bool>(form, "stopRequested"));
-            Assert.False(Ui.Get<Button>(form, "uploadStopButton").Enabled);
-            Assert.True(Ui.Get<Button>(form, "previewButton").Enabled);
+            Assert.False(Ui.Get<Button>(form, "stopGrabButton").Enabled);
+            Assert.True(Ui.Get<Button>(form, "grabButton").Enabled);
             Ui.Close(form);
         }
     }

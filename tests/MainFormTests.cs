@@ -37,7 +37,7 @@ namespace PRITAZA.Tests
         public void ShowPasswordBoxTogglesThePasswordBox()
         {
             Form1 form = Ui.Open();
-            CheckBox hide = Ui.Get<CheckBox>(form, "showPasswordCheck");
+            CheckBox hide = Ui.Get<CheckBox>(form, "hidePasswordCheck");
             TextBox password = Ui.Get<TextBox>(form, "passwordBox");
             hide.Checked = false;
             Assert.Equal('\0', password.PasswordChar);
@@ -50,7 +50,7 @@ namespace PRITAZA.Tests
         public void RegisterButtonOpensTheRegisterDialog()
         {
             Form1 form = Ui.Open();
-            Assert.Equal(new[] { "Register" }, Ui.Answer(DialogResult.Cancel, () => Ui.Click(form, "loginButton")));
+            Assert.Equal(new[] { "Register" }, Ui.Answer(DialogResult.Cancel, () => Ui.Click(form, "registerButton")));
             Ui.Close(form);
         }
 
@@ -58,8 +58,8 @@ namespace PRITAZA.Tests
         public void AddingAnAccountWithoutNameIsRefusedAndWritesNothing()
         {
             Form1 form = Ui.Open();
-            Ui.Get<TextBox>(form, "descriptionTextBox").Text = "  ";
-            Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "addProductButton")));
+            Ui.Get<TextBox>(form, "accountTextBox").Text = "  ";
+            Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "addAccountButton")));
             Assert.False(File.Exists(Ui.Get<string>(form, "outputPath")));
             Ui.Close(form);
         }
@@ -69,9 +69,9 @@ namespace PRITAZA.Tests
         {
             Form1 form = Ui.Open();
             DataTable accounts = Ui.Get<DataTable>(form, "accountTable");
-            Ui.Click(form, "importButton");
+            Ui.Click(form, "checkAllAccountsButton");
             Assert.All(accounts.Rows.Cast<DataRow>(), r => Assert.True((bool)r["Checked"]));
-            Ui.Click(form, "pauseButton");
+            Ui.Click(form, "uncheckAllAccountsButton");
             Assert.All(accounts.Rows.Cast<DataRow>(), r => Assert.False((bool)r["Checked"]));
             Ui.Close(form);
         }
@@ -81,14 +81,14 @@ namespace PRITAZA.Tests
         {
             Form1 form = Ui.Open();
             DataTable collected = Ui.Get<DataTable>(form, "resultTable");
-            Ui.Click(form, "clearLogButton");
-            Ui.Click(form, "clearLogButton");
+            Ui.Click(form, "addCollectRowButton");
+            Ui.Click(form, "addCollectRowButton");
             Assert.Equal(new object[] { 1, 2 }, collected.Rows.Cast<DataRow>().Select(r => r["Num"]).ToArray());
-            Ui.Click(form, "copyButton");
+            Ui.Click(form, "uncheckAllCollectButton");
             Assert.All(collected.Rows.Cast<DataRow>(), r => Assert.False((bool)r["Checked"]));
-            Ui.Click(form, "pasteButton");
+            Ui.Click(form, "checkAllCollectButton");
             Assert.All(collected.Rows.Cast<DataRow>(), r => Assert.True((bool)r["Checked"]));
-            Ui.Click(form, "moveUpButton");
+            Ui.Click(form, "clearCollectButton");
             Assert.Equal(0, collected.Rows.Count);
             Ui.Close(form);
         }
@@ -97,7 +97,7 @@ namespace PRITAZA.Tests
         public void CollectingWithoutTheServiceStartsNoWorker()
         {
             Form1 form = Ui.Open();
-            Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "moveDownButton")));
+            Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "startCollectButton")));
             Assert.Null(Ui.Get<Thread>(form, "workerThread"));
             Ui.Close(form);
         }
@@ -106,7 +106,7 @@ namespace PRITAZA.Tests
         public void PublishingAnEmptyListStartsNoWorker()
         {
             Form1 form = Ui.Open();
-            Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "browseButton")));
+            Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "startPublishButton")));
             Assert.Null(Ui.Get<Thread>(form, "workerThread"));
             Ui.Close(form);
         }
@@ -117,8 +117,8 @@ namespace PRITAZA.Tests
             Form1 form = Ui.Open();
             DataTable publish = Ui.Get<DataTable>(form, "importTable");
             publish.Rows.Add(1, "a", "b", "c", "d", "e", "f", "g");
-            Ui.Get<TextBox>(form, "proxyPortTextBox").Text = "";
-            Ui.Click(form, "testProxyButton");
+            Ui.Get<TextBox>(form, "findTextBox").Text = "";
+            Ui.Click(form, "replaceButton");
             Assert.Equal("a", publish.Rows[0]["name"]);
             Ui.Close(form);
         }
@@ -136,10 +136,10 @@ namespace PRITAZA.Tests
         {
             Form1 form = Ui.Open();
             Ui.Call(form, "DisableControls");
-            Ui.Click(form, "saveButton");
+            Ui.Click(form, "stopPublishButton");
             Assert.True(Ui.Get<bool>(form, "stopRequested"));
-            Assert.False(Ui.Get<Button>(form, "saveButton").Enabled);
-            Assert.True(Ui.Get<Button>(form, "browseButton").Enabled);
+            Assert.False(Ui.Get<Button>(form, "stopPublishButton").Enabled);
+            Assert.True(Ui.Get<Button>(form, "startPublishButton").Enabled);
             Ui.Close(form);
         }
 

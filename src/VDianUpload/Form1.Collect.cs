@@ -49,7 +49,7 @@ namespace VDianUpload
             // Timeout is 5000 ms and the response is not used.
             ShareMethods.GetHttp(reportUrl, 5000, StringTable.Strings.DTEnPh8BYM(18750), false);
             string saveRoot = Application.StartupPath + StringTable.Strings.DTEnPh8BYM(18764);
-            foreach (string line in Regex.Split(linesBox.Text, StringTable.Strings.DTEnPh8BYM(18782)))
+            foreach (string line in Regex.Split(urlsTextBox.Text, StringTable.Strings.DTEnPh8BYM(18782)))
             {
                 if (stopRequested)
                 {
@@ -123,19 +123,19 @@ namespace VDianUpload
                             // resultTable, which relies on this link's row still being the last one.
                             if (downloaded.Count == 1)
                             {
-                                SetGridDataSource(downloadGrid, null); //先退出编辑状态
+                                SetGridDataSource(collectGrid, null); //先退出编辑状态
                                 DataRowCollection rows = resultTable.Rows;
                                 // The second value is a 1-based row number. It is taken from Count
                                 // before Add, so with 4 rows the new one gets 5.
                                 object[] values = new object[] { true, resultTable.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
                                 rows.Add(values);
-                                SetGridDataSource(downloadGrid, resultTable);
+                                SetGridDataSource(collectGrid, resultTable);
                             }
                             else
                             {
-                                SetGridDataSource(downloadGrid, null); //先退出编辑状态
+                                SetGridDataSource(collectGrid, null); //先退出编辑状态
                                 resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18942)] = resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18964)].ToString() + imageEntry;
-                                SetGridDataSource(downloadGrid, resultTable);
+                                SetGridDataSource(collectGrid, resultTable);
                             }
                         }
                         index++;
@@ -180,17 +180,17 @@ namespace VDianUpload
                                 string imageEntry = string.Format(StringTable.Strings.DTEnPh8BYM(19216), fileName, defaultSource);
                                 if (downloaded.Count == 1)
                                 {
-                                    SetGridDataSource(downloadGrid, null); //先退出编辑状态
+                                    SetGridDataSource(collectGrid, null); //先退出编辑状态
                                     DataRowCollection rows = resultTable.Rows;
                                     object[] values = new object[] { true, resultTable.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
                                     rows.Add(values);
-                                    SetGridDataSource(downloadGrid, resultTable);
+                                    SetGridDataSource(collectGrid, resultTable);
                                 }
                                 else
                                 {
-                                    SetGridDataSource(downloadGrid, null); //先退出编辑状态
+                                    SetGridDataSource(collectGrid, null); //先退出编辑状态
                                     resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19232)] = resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19254)].ToString() + imageEntry;
-                                    SetGridDataSource(downloadGrid, resultTable);
+                                    SetGridDataSource(collectGrid, resultTable);
                                 }
                             }
                             index++;
@@ -215,7 +215,7 @@ namespace VDianUpload
         private void ProcessUrls_Click(object sender, EventArgs e)
         {
             // This only requires some line to match. Each line is checked again in the worker.
-            if (!Regex.IsMatch(linesBox.Text, PageScraper.SearchUrl))
+            if (!Regex.IsMatch(urlsTextBox.Text, PageScraper.SearchUrl))
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(19312));
                 return;
@@ -254,16 +254,16 @@ namespace VDianUpload
             if (e.ColumnIndex == 2 && e.RowIndex >= 0)
             {
                 openFileDialog.Filter = StringTable.Strings.DTEnPh8BYM(19452);
-                if (downloadGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Trim() != "")
+                if (collectGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Trim() != "")
                 {
-                    openFileDialog.FileName = downloadGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().TrimEnd(StringTable.Strings.DTEnPh8BYM(19470).ToCharArray()) + StringTable.Strings.DTEnPh8BYM(19476);
+                    openFileDialog.FileName = collectGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().TrimEnd(StringTable.Strings.DTEnPh8BYM(19470).ToCharArray()) + StringTable.Strings.DTEnPh8BYM(19476);
                     openFileDialog.Multiselect = true;
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         // The folder is the first selected file's path up to and including the
                         // last separator.
                         string selectedFolder = openFileDialog.FileNames[0].Substring(0, openFileDialog.FileNames[0].LastIndexOf(StringTable.Strings.DTEnPh8BYM(19492)) + 1);
-                        downloadGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = selectedFolder;
+                        collectGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = selectedFolder;
                         StringBuilder fileNames = new StringBuilder("");
                         foreach (string file in openFileDialog.FileNames)
                         {
@@ -271,7 +271,7 @@ namespace VDianUpload
                             // not appended to.
                             fileNames.Append(file.Substring(file.LastIndexOf(StringTable.Strings.DTEnPh8BYM(19498)) + 1) + defaultSource);
                         }
-                        downloadGrid.Rows[e.RowIndex].Cells[3].Value = fileNames.ToString();
+                        collectGrid.Rows[e.RowIndex].Cells[3].Value = fileNames.ToString();
                     }
                     // The dialog is shared with the import button, which expects a single file.
                     openFileDialog.Multiselect = false;
@@ -310,45 +310,45 @@ namespace VDianUpload
                         break;
                     }
                 }
-                resultGrid.DataSource = importTable;
+                publishGrid.DataSource = importTable;
             }
         }
         //加载本地保存的路径
         private void BrowseFolder_Click(object sender, EventArgs e)
         {
-            if (fixedAccount.Text != "")
+            if (imageFolderTextBox.Text != "")
             {
-                folderDialog.SelectedPath = fixedAccount.Text; //如果已设置过就用现在的路径
+                folderDialog.SelectedPath = imageFolderTextBox.Text; //如果已设置过就用现在的路径
             }
             if (folderDialog.ShowDialog() == DialogResult.OK)
             {
-                fixedAccount.Text = folderDialog.SelectedPath;
+                imageFolderTextBox.Text = folderDialog.SelectedPath;
             }
         }
         //替换资料中的指定文字
         private void ReplaceAll_Click(object sender, EventArgs e)
         {
             // string.Replace throws ArgumentException on an empty find text, so there is nothing to do.
-            if (proxyPortTextBox.Text == "")
+            if (findTextBox.Text == "")
             {
                 return;
             }
             foreach (DataRow row in importTable.Rows)
             {
-                row[StringTable.Strings.DTEnPh8BYM(19750)] = row[StringTable.Strings.DTEnPh8BYM(19776)].ToString().Replace(proxyPortTextBox.Text, proxyHostTextBox.Text);
+                row[StringTable.Strings.DTEnPh8BYM(19750)] = row[StringTable.Strings.DTEnPh8BYM(19776)].ToString().Replace(findTextBox.Text, replaceWithTextBox.Text);
             }
         }
         private void SaveFolderSetting_Click(object sender, EventArgs e)
         {
-            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19802), StringTable.Strings.DTEnPh8BYM(19818), fixedAccount.Text);
+            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19802), StringTable.Strings.DTEnPh8BYM(19818), imageFolderTextBox.Text);
         }
         private void SaveSearchSetting_Click(object sender, EventArgs e)
         {
-            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19842), StringTable.Strings.DTEnPh8BYM(19858), proxyPortTextBox.Text);
+            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19842), StringTable.Strings.DTEnPh8BYM(19858), findTextBox.Text);
         }
         private void SaveReplaceSetting_Click(object sender, EventArgs e)
         {
-            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19894), StringTable.Strings.DTEnPh8BYM(19910), proxyHostTextBox.Text);
+            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19894), StringTable.Strings.DTEnPh8BYM(19910), replaceWithTextBox.Text);
         }
         //上传
         private void StartSearch_Click(object sender, EventArgs e)
@@ -365,15 +365,15 @@ namespace VDianUpload
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(20006));
                 return;
             }
-            if (resultGrid.Rows.Count == 0)
+            if (publishGrid.Rows.Count == 0)
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(20036));
                 return;
             }
-            if (debugModeCheck.Checked) //如果开启了本地存储
+            if (unifyFolderCheck.Checked) //如果开启了本地存储
             {
-                fixedAccount.Text = fixedAccount.Text.Trim();//先去掉两头的空格因为目录有空格会报错
-                if (fixedAccount.Text == "")
+                imageFolderTextBox.Text = imageFolderTextBox.Text.Trim();//先去掉两头的空格因为目录有空格会报错
+                if (imageFolderTextBox.Text == "")
                 {
                     MessageBox.Show(StringTable.Strings.DTEnPh8BYM(20054));
                     return;
@@ -394,11 +394,11 @@ namespace VDianUpload
             apiKey = Application.StartupPath + StringTable.Strings.DTEnPh8BYM(20228) + DateTime.Now.ToString(StringTable.Strings.DTEnPh8BYM(20234)) + ".xls"; //excel版本要2003以上生成的xls才兼容
             stopRequested = false;
             // Values are read on the UI thread and saved to the ini file before the worker starts.
-            delaySeconds = (double)delayUpDown2.Value; //把定时提交时间转换为数字
+            delaySeconds = (double)priceUpDown.Value; //把定时提交时间转换为数字
             Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(20278), StringTable.Strings.DTEnPh8BYM(20294), delaySeconds.ToString());
-            retryCount = (int)fixedPrice.Value;
+            retryCount = (int)deliveryTemplateUpDown.Value;
             Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(20316), StringTable.Strings.DTEnPh8BYM(20332), retryCount.ToString());
-            logFilePath = fixedAccount.Text; //把本地存储路径传到线程里去
+            logFilePath = imageFolderTextBox.Text; //把本地存储路径传到线程里去
             workerThread = new Thread(RunUpload);
             workerThread.IsBackground = true;
             workerThread.Start();

@@ -15,7 +15,7 @@ namespace VDianUpload
         /// </summary>
         private void InitializeComponent()
         {
-            this.resultGrid = new DataGridView();
+            this.publishGrid = new DataGridView();
             this.brandColumn = new DataGridViewTextBoxColumn();
             this.descriptionColumn = new DataGridViewTextBoxColumn();
             this.tagsColumn = new DataGridViewTextBoxColumn();
@@ -24,29 +24,29 @@ namespace VDianUpload
             this.statusColumn = new DataGridViewTextBoxColumn();
             this.urlColumn = new DataGridViewTextBoxColumn();
             this.shippingColumn = new DataGridViewTextBoxColumn();
-            this.browseButton = new Button();
+            this.startPublishButton = new Button();
             this.statusLabel = new Label();
-            this.saveButton = new Button();
+            this.stopPublishButton = new Button();
             this.exportDialog = new SaveFileDialog();
-            this.urlLabel = new Label();
-            this.accountLabel = new Label();
+            this.findLabel = new Label();
+            this.expiryCaptionLabel = new Label();
             this.titleLabel = new Label();
-            this.loginBrowser = new WebBrowser();
-            this.delayUpDown = new NumericUpDown();
-            this.delayLabel = new Label();
-            this.loginButton = new Button();
-            this.autoPublishCheck = new CheckBox();
+            this.noticeBrowser = new WebBrowser();
+            this.retryCountUpDown = new NumericUpDown();
+            this.retryCountLabel = new Label();
+            this.registerButton = new Button();
+            this.stopOnErrorCheck = new CheckBox();
             this.hiddenOptionCheck = new CheckBox();
             this.mainTabs = new TabControl();
-            this.settingsTab = new TabPage();
+            this.accountTab = new TabPage();
             this.categoryCombo = new ComboBox();
-            this.startButton = new Button();
-            this.stopButton = new Button();
-            this.pauseButton = new Button();
-            this.importButton = new Button();
-            this.showPasswordCheck = new CheckBox();
-            this.addProductButton = new Button();
-            this.productGrid = new DataGridView();
+            this.deleteAccountsButton = new Button();
+            this.saveAccountsButton = new Button();
+            this.uncheckAllAccountsButton = new Button();
+            this.checkAllAccountsButton = new Button();
+            this.hidePasswordCheck = new CheckBox();
+            this.addAccountButton = new Button();
+            this.accountGrid = new DataGridView();
             this.publishColumn = new DataGridViewCheckBoxColumn();
             this.errorColumn = new DataGridViewTextBoxColumn();
             this.timeColumn = new DataGridViewTextBoxColumn();
@@ -55,26 +55,26 @@ namespace VDianUpload
             this.linkColumn = new DataGridViewTextBoxColumn();
             this.messageColumn = new DataGridViewTextBoxColumn();
             this.passwordBox = new TextBox();
-            this.descriptionTextBox = new TextBox();
+            this.accountTextBox = new TextBox();
             this.priceLabel = new Label();
             this.resultLabel = new Label();
             this.categoryLabel = new Label();
-            this.logTab = new TabPage();
-            this.editTemplateButton = new Button();
-            this.batchModeRadio = new RadioButton();
-            this.singleModeRadio = new RadioButton();
-            this.sortButton = new Button();
-            this.selectAllButton = new Button();
-            this.copyButton = new Button();
-            this.pasteButton = new Button();
-            this.moveDownButton = new Button();
-            this.removeRowButton = new Button();
-            this.moveUpButton = new Button();
-            this.filterButton = new Button();
-            this.clearLogButton = new Button();
-            this.refreshButton = new Button();
-            this.linesBox = new TextBox();
-            this.downloadGrid = new DataGridView();
+            this.collectTab = new TabPage();
+            this.importCollectButton = new Button();
+            this.replaceRadio = new RadioButton();
+            this.appendRadio = new RadioButton();
+            this.moveToPublishButton = new Button();
+            this.deleteCollectRowsButton = new Button();
+            this.uncheckAllCollectButton = new Button();
+            this.checkAllCollectButton = new Button();
+            this.startCollectButton = new Button();
+            this.stopCollectButton = new Button();
+            this.clearCollectButton = new Button();
+            this.exportCollectButton = new Button();
+            this.addCollectRowButton = new Button();
+            this.importUrlsButton = new Button();
+            this.urlsTextBox = new TextBox();
+            this.collectGrid = new DataGridView();
             this.selectColumn = new DataGridViewCheckBoxColumn();
             this.nameColumn = new DataGridViewTextBoxColumn();
             this.codeColumn = new DataGridViewTextBoxColumn();
@@ -84,29 +84,29 @@ namespace VDianUpload
             this.weightColumn = new DataGridViewTextBoxColumn();
             this.sizeColumn = new DataGridViewTextBoxColumn();
             this.colorColumn = new DataGridViewTextBoxColumn();
-            this.productTab = new TabPage();
-            this.exportButton = new Button();
+            this.publishTab = new TabPage();
             this.browseFolderButton = new Button();
-            this.testProxyButton = new Button();
-            this.fixedAccount = new TextBox();
+            this.importPublishButton = new Button();
+            this.replaceButton = new Button();
+            this.imageFolderTextBox = new TextBox();
             this.logBox = new TextBox();
-            this.proxyHostTextBox = new TextBox();
-            this.proxyPortTextBox = new TextBox();
-            this.fixedPrice = new NumericUpDown();
-            this.delayUpDown2 = new NumericUpDown();
-            this.debugModeCheck = new CheckBox();
-            this.fixedPriceCheck = new CheckBox();
-            this.enableProxyCheck = new CheckBox();
+            this.replaceWithTextBox = new TextBox();
+            this.findTextBox = new TextBox();
+            this.deliveryTemplateUpDown = new NumericUpDown();
+            this.priceUpDown = new NumericUpDown();
+            this.unifyFolderCheck = new CheckBox();
+            this.unifyDeliveryTemplateCheck = new CheckBox();
+            this.unifyPriceCheck = new CheckBox();
             this.proxyLabel = new Label();
-            this.templateTab = new TabPage();
-            this.statusLabel2 = new Label();
-            this.downloadImagesCheck = new CheckBox();
-            this.uploadStopButton = new Button();
-            this.chooseTemplateButton = new Button();
-            this.loadTemplateButton = new Button();
-            this.saveTemplateButton = new Button();
-            this.deleteTemplateButton = new Button();
-            this.resultGrid2 = new DataGridView();
+            this.grabTab = new TabPage();
+            this.grabStatusLabel = new Label();
+            this.skipThumbnailsCheck = new CheckBox();
+            this.stopGrabButton = new Button();
+            this.moveSelectedButton = new Button();
+            this.moveSelectedButton2 = new Button();
+            this.uncheckAllGrabButton = new Button();
+            this.checkAllGrabButton = new Button();
+            this.grabGrid = new DataGridView();
             this.overwriteColumn = new DataGridViewCheckBoxColumn();
             this.fieldColumn = new DataGridViewTextBoxColumn();
             this.thumbnailColumn = new DataGridViewImageColumn();
@@ -117,34 +117,34 @@ namespace VDianUpload
             this.typeColumn = new DataGridViewTextBoxColumn();
             this.formatColumn = new DataGridViewTextBoxColumn();
             this.hiddenColumn = new DataGridViewTextBoxColumn();
-            this.previewButton = new Button();
-            this.categoryBox = new ComboBox();
+            this.grabButton = new Button();
+            this.grabTaskBox = new ComboBox();
             this.templateLabel = new Label();
             this.openFileDialog = new OpenFileDialog();
             this.folderDialog = new FolderBrowserDialog();
-            ((ISupportInitialize)this.resultGrid).BeginInit();
-            ((ISupportInitialize)this.delayUpDown).BeginInit();
+            ((ISupportInitialize)this.publishGrid).BeginInit();
+            ((ISupportInitialize)this.retryCountUpDown).BeginInit();
             this.mainTabs.SuspendLayout();
-            this.settingsTab.SuspendLayout();
-            ((ISupportInitialize)this.productGrid).BeginInit();
-            this.logTab.SuspendLayout();
-            ((ISupportInitialize)this.downloadGrid).BeginInit();
-            this.productTab.SuspendLayout();
-            ((ISupportInitialize)this.fixedPrice).BeginInit();
-            ((ISupportInitialize)this.delayUpDown2).BeginInit();
-            this.templateTab.SuspendLayout();
-            ((ISupportInitialize)this.resultGrid2).BeginInit();
+            this.accountTab.SuspendLayout();
+            ((ISupportInitialize)this.accountGrid).BeginInit();
+            this.collectTab.SuspendLayout();
+            ((ISupportInitialize)this.collectGrid).BeginInit();
+            this.publishTab.SuspendLayout();
+            ((ISupportInitialize)this.deliveryTemplateUpDown).BeginInit();
+            ((ISupportInitialize)this.priceUpDown).BeginInit();
+            this.grabTab.SuspendLayout();
+            ((ISupportInitialize)this.grabGrid).BeginInit();
             this.SuspendLayout();
             // 
-            // resultGrid
+            // publishGrid
             // 
-            this.resultGrid.AllowUserToAddRows = false;
-            this.resultGrid.AllowUserToDeleteRows = false;
-            this.resultGrid.AllowUserToResizeRows = false;
-            this.resultGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.resultGrid.BackgroundColor = SystemColors.Control;
-            this.resultGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.resultGrid.Columns.AddRange(new DataGridViewColumn[] {
+            this.publishGrid.AllowUserToAddRows = false;
+            this.publishGrid.AllowUserToDeleteRows = false;
+            this.publishGrid.AllowUserToResizeRows = false;
+            this.publishGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.publishGrid.BackgroundColor = SystemColors.Control;
+            this.publishGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.publishGrid.Columns.AddRange(new DataGridViewColumn[] {
                 this.brandColumn,
                 this.descriptionColumn,
                 this.tagsColumn,
@@ -153,13 +153,13 @@ namespace VDianUpload
                 this.statusColumn,
                 this.urlColumn,
                 this.shippingColumn});
-            this.resultGrid.Location = new Point(6, 86);
-            this.resultGrid.Name = StringTable.Strings.Get(5438);
-            this.resultGrid.RowHeadersVisible = false;
-            this.resultGrid.RowTemplate.Height = 23;
-            this.resultGrid.Size = new Size(866, 216);
-            this.resultGrid.TabIndex = 0;
-            this.resultGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.OnResultCellClick);
+            this.publishGrid.Location = new Point(6, 86);
+            this.publishGrid.Name = StringTable.Strings.Get(5438);
+            this.publishGrid.RowHeadersVisible = false;
+            this.publishGrid.RowTemplate.Height = 23;
+            this.publishGrid.Size = new Size(866, 216);
+            this.publishGrid.TabIndex = 0;
+            this.publishGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.OnResultCellClick);
             // 
             // brandColumn
             // 
@@ -217,16 +217,16 @@ namespace VDianUpload
             this.shippingColumn.HeaderText = StringTable.Strings.Get(5818);
             this.shippingColumn.Name = StringTable.Strings.Get(5826);
             // 
-            // browseButton
+            // startPublishButton
             // 
-            this.browseButton.BackColor = Color.SpringGreen;
-            this.browseButton.Location = new Point(743, 6);
-            this.browseButton.Name = StringTable.Strings.Get(5844);
-            this.browseButton.Size = new Size(78, 23);
-            this.browseButton.TabIndex = 3;
-            this.browseButton.Text = StringTable.Strings.Get(5860);
-            this.browseButton.UseVisualStyleBackColor = false;
-            this.browseButton.Click += new EventHandler(this.StartSearch_Click);
+            this.startPublishButton.BackColor = Color.SpringGreen;
+            this.startPublishButton.Location = new Point(743, 6);
+            this.startPublishButton.Name = StringTable.Strings.Get(5844);
+            this.startPublishButton.Size = new Size(78, 23);
+            this.startPublishButton.TabIndex = 3;
+            this.startPublishButton.Text = StringTable.Strings.Get(5860);
+            this.startPublishButton.UseVisualStyleBackColor = false;
+            this.startPublishButton.Click += new EventHandler(this.StartSearch_Click);
             // 
             // statusLabel
             // 
@@ -236,36 +236,36 @@ namespace VDianUpload
             this.statusLabel.Size = new Size(0, 12);
             this.statusLabel.TabIndex = 1;
             // 
-            // saveButton
+            // stopPublishButton
             // 
-            this.saveButton.BackColor = Color.Tomato;
-            this.saveButton.Enabled = false;
-            this.saveButton.Location = new Point(827, 6);
-            this.saveButton.Name = StringTable.Strings.Get(5896);
-            this.saveButton.Size = new Size(41, 23);
-            this.saveButton.TabIndex = 3;
-            this.saveButton.Text = StringTable.Strings.Get(5914);
-            this.saveButton.UseVisualStyleBackColor = false;
-            this.saveButton.Click += new EventHandler(this.StopAndClose_Click);
+            this.stopPublishButton.BackColor = Color.Tomato;
+            this.stopPublishButton.Enabled = false;
+            this.stopPublishButton.Location = new Point(827, 6);
+            this.stopPublishButton.Name = StringTable.Strings.Get(5896);
+            this.stopPublishButton.Size = new Size(41, 23);
+            this.stopPublishButton.TabIndex = 3;
+            this.stopPublishButton.Text = StringTable.Strings.Get(5914);
+            this.stopPublishButton.UseVisualStyleBackColor = false;
+            this.stopPublishButton.Click += new EventHandler(this.StopAndClose_Click);
             // 
-            // urlLabel
+            // findLabel
             // 
-            this.urlLabel.AutoSize = true;
-            this.urlLabel.Location = new Point(10, 64);
-            this.urlLabel.Name = StringTable.Strings.Get(5922);
-            this.urlLabel.Size = new Size(65, 12);
-            this.urlLabel.TabIndex = 8;
-            this.urlLabel.Text = StringTable.Strings.Get(5938);
+            this.findLabel.AutoSize = true;
+            this.findLabel.Location = new Point(10, 64);
+            this.findLabel.Name = StringTable.Strings.Get(5922);
+            this.findLabel.Size = new Size(65, 12);
+            this.findLabel.TabIndex = 8;
+            this.findLabel.Text = StringTable.Strings.Get(5938);
             // 
-            // accountLabel
+            // expiryCaptionLabel
             // 
-            this.accountLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.accountLabel.AutoSize = true;
-            this.accountLabel.Location = new Point(729, 504);
-            this.accountLabel.Name = StringTable.Strings.Get(5952);
-            this.accountLabel.Size = new Size(53, 12);
-            this.accountLabel.TabIndex = 10;
-            this.accountLabel.Text = StringTable.Strings.Get(5968);
+            this.expiryCaptionLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.expiryCaptionLabel.AutoSize = true;
+            this.expiryCaptionLabel.Location = new Point(729, 504);
+            this.expiryCaptionLabel.Name = StringTable.Strings.Get(5952);
+            this.expiryCaptionLabel.Size = new Size(53, 12);
+            this.expiryCaptionLabel.TabIndex = 10;
+            this.expiryCaptionLabel.Text = StringTable.Strings.Get(5968);
             // 
             // titleLabel
             // 
@@ -276,56 +276,56 @@ namespace VDianUpload
             this.titleLabel.Size = new Size(0, 12);
             this.titleLabel.TabIndex = 10;
             // 
-            // loginBrowser
+            // noticeBrowser
             // 
-            this.loginBrowser.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.loginBrowser.IsWebBrowserContextMenuEnabled = false;
-            this.loginBrowser.Location = new Point(0, 0);
-            this.loginBrowser.MinimumSize = new Size(20, 20);
-            this.loginBrowser.Name = StringTable.Strings.Get(6014);
-            this.loginBrowser.ScrollBarsEnabled = false;
-            this.loginBrowser.Size = new Size(886, 88);
-            this.loginBrowser.TabIndex = 15;
+            this.noticeBrowser.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.noticeBrowser.IsWebBrowserContextMenuEnabled = false;
+            this.noticeBrowser.Location = new Point(0, 0);
+            this.noticeBrowser.MinimumSize = new Size(20, 20);
+            this.noticeBrowser.Name = StringTable.Strings.Get(6014);
+            this.noticeBrowser.ScrollBarsEnabled = false;
+            this.noticeBrowser.Size = new Size(886, 88);
+            this.noticeBrowser.TabIndex = 15;
             // 
-            // delayUpDown
+            // retryCountUpDown
             // 
-            this.delayUpDown.Location = new Point(541, 32);
-            this.delayUpDown.Maximum = new decimal(new int[] { 3, 0, 0, 0 });
-            this.delayUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.delayUpDown.Name = StringTable.Strings.Get(6038);
-            this.delayUpDown.Size = new Size(46, 21);
-            this.delayUpDown.TabIndex = 18;
-            this.delayUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.retryCountUpDown.Location = new Point(541, 32);
+            this.retryCountUpDown.Maximum = new decimal(new int[] { 3, 0, 0, 0 });
+            this.retryCountUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.retryCountUpDown.Name = StringTable.Strings.Get(6038);
+            this.retryCountUpDown.Size = new Size(46, 21);
+            this.retryCountUpDown.TabIndex = 18;
+            this.retryCountUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
-            // delayLabel
+            // retryCountLabel
             // 
-            this.delayLabel.AutoSize = true;
-            this.delayLabel.Location = new Point(404, 37);
-            this.delayLabel.Name = StringTable.Strings.Get(6064);
-            this.delayLabel.Size = new Size(131, 12);
-            this.delayLabel.TabIndex = 17;
-            this.delayLabel.Text = StringTable.Strings.Get(6080);
+            this.retryCountLabel.AutoSize = true;
+            this.retryCountLabel.Location = new Point(404, 37);
+            this.retryCountLabel.Name = StringTable.Strings.Get(6064);
+            this.retryCountLabel.Size = new Size(131, 12);
+            this.retryCountLabel.TabIndex = 17;
+            this.retryCountLabel.Text = StringTable.Strings.Get(6080);
             // 
-            // loginButton
+            // registerButton
             // 
-            this.loginButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.loginButton.Location = new Point(575, 499);
-            this.loginButton.Name = StringTable.Strings.Get(6106);
-            this.loginButton.Size = new Size(148, 23);
-            this.loginButton.TabIndex = 3;
-            this.loginButton.Text = StringTable.Strings.Get(6132);
-            this.loginButton.UseVisualStyleBackColor = true;
-            this.loginButton.Click += new EventHandler(this.LoginButton_Click);
+            this.registerButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.registerButton.Location = new Point(575, 499);
+            this.registerButton.Name = StringTable.Strings.Get(6106);
+            this.registerButton.Size = new Size(148, 23);
+            this.registerButton.TabIndex = 3;
+            this.registerButton.Text = StringTable.Strings.Get(6132);
+            this.registerButton.UseVisualStyleBackColor = true;
+            this.registerButton.Click += new EventHandler(this.LoginButton_Click);
             // 
-            // autoPublishCheck
+            // stopOnErrorCheck
             // 
-            this.autoPublishCheck.AutoSize = true;
-            this.autoPublishCheck.Location = new Point(745, 35);
-            this.autoPublishCheck.Name = StringTable.Strings.Get(6144);
-            this.autoPublishCheck.Size = new Size(120, 16);
-            this.autoPublishCheck.TabIndex = 6;
-            this.autoPublishCheck.Text = StringTable.Strings.Get(6196);
-            this.autoPublishCheck.UseVisualStyleBackColor = true;
+            this.stopOnErrorCheck.AutoSize = true;
+            this.stopOnErrorCheck.Location = new Point(745, 35);
+            this.stopOnErrorCheck.Name = StringTable.Strings.Get(6144);
+            this.stopOnErrorCheck.Size = new Size(120, 16);
+            this.stopOnErrorCheck.TabIndex = 6;
+            this.stopOnErrorCheck.Text = StringTable.Strings.Get(6196);
+            this.stopOnErrorCheck.UseVisualStyleBackColor = true;
             // 
             // hiddenOptionCheck
             // 
@@ -341,38 +341,38 @@ namespace VDianUpload
             // mainTabs
             // 
             this.mainTabs.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.mainTabs.Controls.Add(this.settingsTab);
-            this.mainTabs.Controls.Add(this.logTab);
-            this.mainTabs.Controls.Add(this.productTab);
-            this.mainTabs.Controls.Add(this.templateTab);
+            this.mainTabs.Controls.Add(this.accountTab);
+            this.mainTabs.Controls.Add(this.collectTab);
+            this.mainTabs.Controls.Add(this.publishTab);
+            this.mainTabs.Controls.Add(this.grabTab);
             this.mainTabs.Location = new Point(0, 94);
             this.mainTabs.Name = StringTable.Strings.Get(6286);
             this.mainTabs.SelectedIndex = 0;
             this.mainTabs.Size = new Size(886, 399);
             this.mainTabs.TabIndex = 19;
             // 
-            // settingsTab
+            // accountTab
             // 
-            this.settingsTab.BackColor = SystemColors.Control;
-            this.settingsTab.Controls.Add(this.categoryCombo);
-            this.settingsTab.Controls.Add(this.startButton);
-            this.settingsTab.Controls.Add(this.stopButton);
-            this.settingsTab.Controls.Add(this.pauseButton);
-            this.settingsTab.Controls.Add(this.importButton);
-            this.settingsTab.Controls.Add(this.showPasswordCheck);
-            this.settingsTab.Controls.Add(this.addProductButton);
-            this.settingsTab.Controls.Add(this.productGrid);
-            this.settingsTab.Controls.Add(this.passwordBox);
-            this.settingsTab.Controls.Add(this.descriptionTextBox);
-            this.settingsTab.Controls.Add(this.priceLabel);
-            this.settingsTab.Controls.Add(this.resultLabel);
-            this.settingsTab.Controls.Add(this.categoryLabel);
-            this.settingsTab.Location = new Point(4, 21);
-            this.settingsTab.Name = StringTable.Strings.Get(6312);
-            this.settingsTab.Padding = new Padding(3);
-            this.settingsTab.Size = new Size(878, 374);
-            this.settingsTab.TabIndex = 1;
-            this.settingsTab.Text = StringTable.Strings.Get(6332);
+            this.accountTab.BackColor = SystemColors.Control;
+            this.accountTab.Controls.Add(this.categoryCombo);
+            this.accountTab.Controls.Add(this.deleteAccountsButton);
+            this.accountTab.Controls.Add(this.saveAccountsButton);
+            this.accountTab.Controls.Add(this.uncheckAllAccountsButton);
+            this.accountTab.Controls.Add(this.checkAllAccountsButton);
+            this.accountTab.Controls.Add(this.hidePasswordCheck);
+            this.accountTab.Controls.Add(this.addAccountButton);
+            this.accountTab.Controls.Add(this.accountGrid);
+            this.accountTab.Controls.Add(this.passwordBox);
+            this.accountTab.Controls.Add(this.accountTextBox);
+            this.accountTab.Controls.Add(this.priceLabel);
+            this.accountTab.Controls.Add(this.resultLabel);
+            this.accountTab.Controls.Add(this.categoryLabel);
+            this.accountTab.Location = new Point(4, 21);
+            this.accountTab.Name = StringTable.Strings.Get(6312);
+            this.accountTab.Padding = new Padding(3);
+            this.accountTab.Size = new Size(878, 374);
+            this.accountTab.TabIndex = 1;
+            this.accountTab.Text = StringTable.Strings.Get(6332);
             // 
             // categoryCombo
             // 
@@ -382,82 +382,82 @@ namespace VDianUpload
             this.categoryCombo.Size = new Size(180, 20);
             this.categoryCombo.TabIndex = 33;
             // 
-            // startButton
+            // deleteAccountsButton
             // 
-            this.startButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.startButton.Location = new Point(201, 348);
-            this.startButton.Name = StringTable.Strings.Get(6372);
-            this.startButton.Size = new Size(150, 23);
-            this.startButton.TabIndex = 32;
-            this.startButton.Text = StringTable.Strings.Get(6418);
-            this.startButton.UseVisualStyleBackColor = true;
-            this.startButton.Click += new EventHandler(this.DeleteSelectedRecords);
+            this.deleteAccountsButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.deleteAccountsButton.Location = new Point(201, 348);
+            this.deleteAccountsButton.Name = StringTable.Strings.Get(6372);
+            this.deleteAccountsButton.Size = new Size(150, 23);
+            this.deleteAccountsButton.TabIndex = 32;
+            this.deleteAccountsButton.Text = StringTable.Strings.Get(6418);
+            this.deleteAccountsButton.UseVisualStyleBackColor = true;
+            this.deleteAccountsButton.Click += new EventHandler(this.DeleteSelectedRecords);
             // 
-            // stopButton
+            // saveAccountsButton
             // 
-            this.stopButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.stopButton.Location = new Point(357, 348);
-            this.stopButton.Name = StringTable.Strings.Get(6438);
-            this.stopButton.Size = new Size(150, 23);
-            this.stopButton.TabIndex = 31;
-            this.stopButton.Text = StringTable.Strings.Get(6484);
-            this.stopButton.UseVisualStyleBackColor = true;
-            this.stopButton.Click += new EventHandler(this.SaveAllRecords);
+            this.saveAccountsButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.saveAccountsButton.Location = new Point(357, 348);
+            this.saveAccountsButton.Name = StringTable.Strings.Get(6438);
+            this.saveAccountsButton.Size = new Size(150, 23);
+            this.saveAccountsButton.TabIndex = 31;
+            this.saveAccountsButton.Text = StringTable.Strings.Get(6484);
+            this.saveAccountsButton.UseVisualStyleBackColor = true;
+            this.saveAccountsButton.Click += new EventHandler(this.SaveAllRecords);
             // 
-            // pauseButton
+            // uncheckAllAccountsButton
             // 
-            this.pauseButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.pauseButton.Location = new Point(67, 348);
-            this.pauseButton.Name = StringTable.Strings.Get(6504);
-            this.pauseButton.Size = new Size(50, 23);
-            this.pauseButton.TabIndex = 29;
-            this.pauseButton.Text = StringTable.Strings.Get(6544);
-            this.pauseButton.UseVisualStyleBackColor = true;
-            this.pauseButton.Click += new EventHandler(this.ExportRecords);
+            this.uncheckAllAccountsButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.uncheckAllAccountsButton.Location = new Point(67, 348);
+            this.uncheckAllAccountsButton.Name = StringTable.Strings.Get(6504);
+            this.uncheckAllAccountsButton.Size = new Size(50, 23);
+            this.uncheckAllAccountsButton.TabIndex = 29;
+            this.uncheckAllAccountsButton.Text = StringTable.Strings.Get(6544);
+            this.uncheckAllAccountsButton.UseVisualStyleBackColor = true;
+            this.uncheckAllAccountsButton.Click += new EventHandler(this.ExportRecords);
             // 
-            // importButton
+            // checkAllAccountsButton
             // 
-            this.importButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.importButton.Location = new Point(11, 348);
-            this.importButton.Name = StringTable.Strings.Get(6554);
-            this.importButton.Size = new Size(50, 23);
-            this.importButton.TabIndex = 30;
-            this.importButton.Text = StringTable.Strings.Get(6596);
-            this.importButton.UseVisualStyleBackColor = true;
-            this.importButton.Click += new EventHandler(this.PrintRecords);
+            this.checkAllAccountsButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.checkAllAccountsButton.Location = new Point(11, 348);
+            this.checkAllAccountsButton.Name = StringTable.Strings.Get(6554);
+            this.checkAllAccountsButton.Size = new Size(50, 23);
+            this.checkAllAccountsButton.TabIndex = 30;
+            this.checkAllAccountsButton.Text = StringTable.Strings.Get(6596);
+            this.checkAllAccountsButton.UseVisualStyleBackColor = true;
+            this.checkAllAccountsButton.Click += new EventHandler(this.PrintRecords);
             // 
-            // showPasswordCheck
+            // hidePasswordCheck
             // 
-            this.showPasswordCheck.AutoSize = true;
-            this.showPasswordCheck.Checked = true;
-            this.showPasswordCheck.CheckState = CheckState.Checked;
-            this.showPasswordCheck.Location = new Point(668, 10);
-            this.showPasswordCheck.Name = StringTable.Strings.Get(6604);
-            this.showPasswordCheck.Size = new Size(96, 16);
-            this.showPasswordCheck.TabIndex = 4;
-            this.showPasswordCheck.Text = StringTable.Strings.Get(6636);
-            this.showPasswordCheck.UseVisualStyleBackColor = true;
-            this.showPasswordCheck.CheckedChanged += new EventHandler(this.TogglePasswordDisplay);
+            this.hidePasswordCheck.AutoSize = true;
+            this.hidePasswordCheck.Checked = true;
+            this.hidePasswordCheck.CheckState = CheckState.Checked;
+            this.hidePasswordCheck.Location = new Point(668, 10);
+            this.hidePasswordCheck.Name = StringTable.Strings.Get(6604);
+            this.hidePasswordCheck.Size = new Size(96, 16);
+            this.hidePasswordCheck.TabIndex = 4;
+            this.hidePasswordCheck.Text = StringTable.Strings.Get(6636);
+            this.hidePasswordCheck.UseVisualStyleBackColor = true;
+            this.hidePasswordCheck.CheckedChanged += new EventHandler(this.TogglePasswordDisplay);
             // 
-            // addProductButton
+            // addAccountButton
             // 
-            this.addProductButton.Location = new Point(770, 6);
-            this.addProductButton.Name = StringTable.Strings.Get(6652);
-            this.addProductButton.Size = new Size(100, 23);
-            this.addProductButton.TabIndex = 3;
-            this.addProductButton.Text = StringTable.Strings.Get(6688);
-            this.addProductButton.UseVisualStyleBackColor = true;
-            this.addProductButton.Click += new EventHandler(this.AddEntry);
+            this.addAccountButton.Location = new Point(770, 6);
+            this.addAccountButton.Name = StringTable.Strings.Get(6652);
+            this.addAccountButton.Size = new Size(100, 23);
+            this.addAccountButton.TabIndex = 3;
+            this.addAccountButton.Text = StringTable.Strings.Get(6688);
+            this.addAccountButton.UseVisualStyleBackColor = true;
+            this.addAccountButton.Click += new EventHandler(this.AddEntry);
             // 
-            // productGrid
+            // accountGrid
             // 
-            this.productGrid.AllowUserToAddRows = false;
-            this.productGrid.AllowUserToDeleteRows = false;
-            this.productGrid.AllowUserToResizeRows = false;
-            this.productGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.productGrid.BackgroundColor = SystemColors.Control;
-            this.productGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.productGrid.Columns.AddRange(new DataGridViewColumn[] {
+            this.accountGrid.AllowUserToAddRows = false;
+            this.accountGrid.AllowUserToDeleteRows = false;
+            this.accountGrid.AllowUserToResizeRows = false;
+            this.accountGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.accountGrid.BackgroundColor = SystemColors.Control;
+            this.accountGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.accountGrid.Columns.AddRange(new DataGridViewColumn[] {
                 this.publishColumn,
                 this.errorColumn,
                 this.timeColumn,
@@ -465,12 +465,12 @@ namespace VDianUpload
                 this.titleColumn,
                 this.linkColumn,
                 this.messageColumn});
-            this.productGrid.Location = new Point(10, 34);
-            this.productGrid.Name = StringTable.Strings.Get(6704);
-            this.productGrid.RowHeadersVisible = false;
-            this.productGrid.RowTemplate.Height = 23;
-            this.productGrid.Size = new Size(865, 308);
-            this.productGrid.TabIndex = 2;
+            this.accountGrid.Location = new Point(10, 34);
+            this.accountGrid.Name = StringTable.Strings.Get(6704);
+            this.accountGrid.RowHeadersVisible = false;
+            this.accountGrid.RowTemplate.Height = 23;
+            this.accountGrid.Size = new Size(865, 308);
+            this.accountGrid.TabIndex = 2;
             // 
             // publishColumn
             // 
@@ -533,12 +533,12 @@ namespace VDianUpload
             this.passwordBox.Size = new Size(150, 21);
             this.passwordBox.TabIndex = 1;
             // 
-            // descriptionTextBox
+            // accountTextBox
             // 
-            this.descriptionTextBox.Location = new Point(296, 7);
-            this.descriptionTextBox.Name = StringTable.Strings.Get(7240);
-            this.descriptionTextBox.Size = new Size(150, 21);
-            this.descriptionTextBox.TabIndex = 1;
+            this.accountTextBox.Location = new Point(296, 7);
+            this.accountTextBox.Name = StringTable.Strings.Get(7240);
+            this.accountTextBox.Size = new Size(150, 21);
+            this.accountTextBox.TabIndex = 1;
             // 
             // priceLabel
             // 
@@ -567,195 +567,195 @@ namespace VDianUpload
             this.categoryLabel.TabIndex = 0;
             this.categoryLabel.Text = StringTable.Strings.Get(7334);
             // 
-            // logTab
+            // collectTab
             // 
-            this.logTab.BackColor = SystemColors.Control;
-            this.logTab.Controls.Add(this.editTemplateButton);
-            this.logTab.Controls.Add(this.batchModeRadio);
-            this.logTab.Controls.Add(this.singleModeRadio);
-            this.logTab.Controls.Add(this.sortButton);
-            this.logTab.Controls.Add(this.selectAllButton);
-            this.logTab.Controls.Add(this.copyButton);
-            this.logTab.Controls.Add(this.pasteButton);
-            this.logTab.Controls.Add(this.moveDownButton);
-            this.logTab.Controls.Add(this.removeRowButton);
-            this.logTab.Controls.Add(this.moveUpButton);
-            this.logTab.Controls.Add(this.filterButton);
-            this.logTab.Controls.Add(this.clearLogButton);
-            this.logTab.Controls.Add(this.refreshButton);
-            this.logTab.Controls.Add(this.linesBox);
-            this.logTab.Controls.Add(this.downloadGrid);
-            this.logTab.Location = new Point(4, 21);
-            this.logTab.Name = StringTable.Strings.Get(7346);
-            this.logTab.Size = new Size(878, 374);
-            this.logTab.TabIndex = 2;
-            this.logTab.Text = StringTable.Strings.Get(7378);
+            this.collectTab.BackColor = SystemColors.Control;
+            this.collectTab.Controls.Add(this.importCollectButton);
+            this.collectTab.Controls.Add(this.replaceRadio);
+            this.collectTab.Controls.Add(this.appendRadio);
+            this.collectTab.Controls.Add(this.moveToPublishButton);
+            this.collectTab.Controls.Add(this.deleteCollectRowsButton);
+            this.collectTab.Controls.Add(this.uncheckAllCollectButton);
+            this.collectTab.Controls.Add(this.checkAllCollectButton);
+            this.collectTab.Controls.Add(this.startCollectButton);
+            this.collectTab.Controls.Add(this.stopCollectButton);
+            this.collectTab.Controls.Add(this.clearCollectButton);
+            this.collectTab.Controls.Add(this.exportCollectButton);
+            this.collectTab.Controls.Add(this.addCollectRowButton);
+            this.collectTab.Controls.Add(this.importUrlsButton);
+            this.collectTab.Controls.Add(this.urlsTextBox);
+            this.collectTab.Controls.Add(this.collectGrid);
+            this.collectTab.Location = new Point(4, 21);
+            this.collectTab.Name = StringTable.Strings.Get(7346);
+            this.collectTab.Size = new Size(878, 374);
+            this.collectTab.TabIndex = 2;
+            this.collectTab.Text = StringTable.Strings.Get(7378);
             // 
-            // editTemplateButton
+            // importCollectButton
             // 
-            this.editTemplateButton.Location = new Point(191, 60);
-            this.editTemplateButton.Name = StringTable.Strings.Get(7424);
-            this.editTemplateButton.Size = new Size(150, 23);
-            this.editTemplateButton.TabIndex = 35;
-            this.editTemplateButton.Text = StringTable.Strings.Get(7458);
-            this.editTemplateButton.UseVisualStyleBackColor = true;
-            this.editTemplateButton.Click += new EventHandler(this.ImportRecords);
+            this.importCollectButton.Location = new Point(191, 60);
+            this.importCollectButton.Name = StringTable.Strings.Get(7424);
+            this.importCollectButton.Size = new Size(150, 23);
+            this.importCollectButton.TabIndex = 35;
+            this.importCollectButton.Text = StringTable.Strings.Get(7458);
+            this.importCollectButton.UseVisualStyleBackColor = true;
+            this.importCollectButton.Click += new EventHandler(this.ImportRecords);
             // 
-            // batchModeRadio
+            // replaceRadio
             // 
-            this.batchModeRadio.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.batchModeRadio.AutoSize = true;
-            this.batchModeRadio.Location = new Point(583, 348);
-            this.batchModeRadio.Name = StringTable.Strings.Get(7476);
-            this.batchModeRadio.Size = new Size(119, 16);
-            this.batchModeRadio.TabIndex = 34;
-            this.batchModeRadio.Text = StringTable.Strings.Get(7508);
-            this.batchModeRadio.UseVisualStyleBackColor = true;
+            this.replaceRadio.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.replaceRadio.AutoSize = true;
+            this.replaceRadio.Location = new Point(583, 348);
+            this.replaceRadio.Name = StringTable.Strings.Get(7476);
+            this.replaceRadio.Size = new Size(119, 16);
+            this.replaceRadio.TabIndex = 34;
+            this.replaceRadio.Text = StringTable.Strings.Get(7508);
+            this.replaceRadio.UseVisualStyleBackColor = true;
             // 
-            // singleModeRadio
+            // appendRadio
             // 
-            this.singleModeRadio.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.singleModeRadio.AutoSize = true;
-            this.singleModeRadio.Checked = true;
-            this.singleModeRadio.Location = new Point(583, 326);
-            this.singleModeRadio.Name = StringTable.Strings.Get(7528);
-            this.singleModeRadio.Size = new Size(131, 16);
-            this.singleModeRadio.TabIndex = 34;
-            this.singleModeRadio.TabStop = true;
-            this.singleModeRadio.Text = StringTable.Strings.Get(7560);
-            this.singleModeRadio.UseVisualStyleBackColor = true;
+            this.appendRadio.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.appendRadio.AutoSize = true;
+            this.appendRadio.Checked = true;
+            this.appendRadio.Location = new Point(583, 326);
+            this.appendRadio.Name = StringTable.Strings.Get(7528);
+            this.appendRadio.Size = new Size(131, 16);
+            this.appendRadio.TabIndex = 34;
+            this.appendRadio.TabStop = true;
+            this.appendRadio.Text = StringTable.Strings.Get(7560);
+            this.appendRadio.UseVisualStyleBackColor = true;
             // 
-            // sortButton
+            // moveToPublishButton
             // 
-            this.sortButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.sortButton.Location = new Point(377, 333);
-            this.sortButton.Name = StringTable.Strings.Get(7582);
-            this.sortButton.Size = new Size(200, 23);
-            this.sortButton.TabIndex = 33;
-            this.sortButton.Text = StringTable.Strings.Get(7624);
-            this.sortButton.UseVisualStyleBackColor = true;
-            this.sortButton.Click += new EventHandler(this.TransferToResult);
+            this.moveToPublishButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.moveToPublishButton.Location = new Point(377, 333);
+            this.moveToPublishButton.Name = StringTable.Strings.Get(7582);
+            this.moveToPublishButton.Size = new Size(200, 23);
+            this.moveToPublishButton.TabIndex = 33;
+            this.moveToPublishButton.Text = StringTable.Strings.Get(7624);
+            this.moveToPublishButton.UseVisualStyleBackColor = true;
+            this.moveToPublishButton.Click += new EventHandler(this.TransferToResult);
             // 
-            // selectAllButton
+            // deleteCollectRowsButton
             // 
-            this.selectAllButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.selectAllButton.Location = new Point(118, 326);
-            this.selectAllButton.Name = StringTable.Strings.Get(7656);
-            this.selectAllButton.Size = new Size(150, 23);
-            this.selectAllButton.TabIndex = 33;
-            this.selectAllButton.Text = StringTable.Strings.Get(7692);
-            this.selectAllButton.UseVisualStyleBackColor = true;
-            this.selectAllButton.Click += new EventHandler(this.DeleteImportRows);
+            this.deleteCollectRowsButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.deleteCollectRowsButton.Location = new Point(118, 326);
+            this.deleteCollectRowsButton.Name = StringTable.Strings.Get(7656);
+            this.deleteCollectRowsButton.Size = new Size(150, 23);
+            this.deleteCollectRowsButton.TabIndex = 33;
+            this.deleteCollectRowsButton.Text = StringTable.Strings.Get(7692);
+            this.deleteCollectRowsButton.UseVisualStyleBackColor = true;
+            this.deleteCollectRowsButton.Click += new EventHandler(this.DeleteImportRows);
             // 
-            // copyButton
+            // uncheckAllCollectButton
             // 
-            this.copyButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.copyButton.Location = new Point(62, 326);
-            this.copyButton.Name = StringTable.Strings.Get(7716);
-            this.copyButton.Size = new Size(50, 23);
-            this.copyButton.TabIndex = 31;
-            this.copyButton.Text = StringTable.Strings.Get(7746);
-            this.copyButton.UseVisualStyleBackColor = true;
-            this.copyButton.Click += new EventHandler(this.ExportImport);
+            this.uncheckAllCollectButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.uncheckAllCollectButton.Location = new Point(62, 326);
+            this.uncheckAllCollectButton.Name = StringTable.Strings.Get(7716);
+            this.uncheckAllCollectButton.Size = new Size(50, 23);
+            this.uncheckAllCollectButton.TabIndex = 31;
+            this.uncheckAllCollectButton.Text = StringTable.Strings.Get(7746);
+            this.uncheckAllCollectButton.UseVisualStyleBackColor = true;
+            this.uncheckAllCollectButton.Click += new EventHandler(this.ExportImport);
             // 
-            // pasteButton
+            // checkAllCollectButton
             // 
-            this.pasteButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.pasteButton.Location = new Point(6, 326);
-            this.pasteButton.Name = StringTable.Strings.Get(7756);
-            this.pasteButton.Size = new Size(50, 23);
-            this.pasteButton.TabIndex = 32;
-            this.pasteButton.Text = StringTable.Strings.Get(7788);
-            this.pasteButton.UseVisualStyleBackColor = true;
-            this.pasteButton.Click += new EventHandler(this.PrintImport);
+            this.checkAllCollectButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.checkAllCollectButton.Location = new Point(6, 326);
+            this.checkAllCollectButton.Name = StringTable.Strings.Get(7756);
+            this.checkAllCollectButton.Size = new Size(50, 23);
+            this.checkAllCollectButton.TabIndex = 32;
+            this.checkAllCollectButton.Text = StringTable.Strings.Get(7788);
+            this.checkAllCollectButton.UseVisualStyleBackColor = true;
+            this.checkAllCollectButton.Click += new EventHandler(this.PrintImport);
             // 
-            // moveDownButton
+            // startCollectButton
             // 
-            this.moveDownButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.moveDownButton.BackColor = SystemColors.Control;
-            this.moveDownButton.Location = new Point(643, 60);
-            this.moveDownButton.Name = StringTable.Strings.Get(7796);
-            this.moveDownButton.Size = new Size(180, 23);
-            this.moveDownButton.TabIndex = 27;
-            this.moveDownButton.Text = StringTable.Strings.Get(7832);
-            this.moveDownButton.UseVisualStyleBackColor = false;
-            this.moveDownButton.Click += new EventHandler(this.ProcessUrls_Click);
+            this.startCollectButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.startCollectButton.BackColor = SystemColors.Control;
+            this.startCollectButton.Location = new Point(643, 60);
+            this.startCollectButton.Name = StringTable.Strings.Get(7796);
+            this.startCollectButton.Size = new Size(180, 23);
+            this.startCollectButton.TabIndex = 27;
+            this.startCollectButton.Text = StringTable.Strings.Get(7832);
+            this.startCollectButton.UseVisualStyleBackColor = false;
+            this.startCollectButton.Click += new EventHandler(this.ProcessUrls_Click);
             // 
-            // removeRowButton
+            // stopCollectButton
             // 
-            this.removeRowButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.removeRowButton.BackColor = SystemColors.Control;
-            this.removeRowButton.Enabled = false;
-            this.removeRowButton.Location = new Point(829, 60);
-            this.removeRowButton.Name = StringTable.Strings.Get(7860);
-            this.removeRowButton.Size = new Size(41, 23);
-            this.removeRowButton.TabIndex = 26;
-            this.removeRowButton.Text = StringTable.Strings.Get(7888);
-            this.removeRowButton.UseVisualStyleBackColor = false;
-            this.removeRowButton.Click += new EventHandler(this.CancelDownload_Click);
+            this.stopCollectButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.stopCollectButton.BackColor = SystemColors.Control;
+            this.stopCollectButton.Enabled = false;
+            this.stopCollectButton.Location = new Point(829, 60);
+            this.stopCollectButton.Name = StringTable.Strings.Get(7860);
+            this.stopCollectButton.Size = new Size(41, 23);
+            this.stopCollectButton.TabIndex = 26;
+            this.stopCollectButton.Text = StringTable.Strings.Get(7888);
+            this.stopCollectButton.UseVisualStyleBackColor = false;
+            this.stopCollectButton.Click += new EventHandler(this.CancelDownload_Click);
             // 
-            // moveUpButton
+            // clearCollectButton
             // 
-            this.moveUpButton.Location = new Point(110, 60);
-            this.moveUpButton.Name = StringTable.Strings.Get(7896);
-            this.moveUpButton.Size = new Size(75, 23);
-            this.moveUpButton.TabIndex = 25;
-            this.moveUpButton.Text = StringTable.Strings.Get(7934);
-            this.moveUpButton.UseVisualStyleBackColor = true;
-            this.moveUpButton.Click += new EventHandler(this.ClearImport);
+            this.clearCollectButton.Location = new Point(110, 60);
+            this.clearCollectButton.Name = StringTable.Strings.Get(7896);
+            this.clearCollectButton.Size = new Size(75, 23);
+            this.clearCollectButton.TabIndex = 25;
+            this.clearCollectButton.Text = StringTable.Strings.Get(7934);
+            this.clearCollectButton.UseVisualStyleBackColor = true;
+            this.clearCollectButton.Click += new EventHandler(this.ClearImport);
             // 
-            // filterButton
+            // exportCollectButton
             // 
-            this.filterButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.filterButton.Location = new Point(720, 333);
-            this.filterButton.Name = StringTable.Strings.Get(7946);
-            this.filterButton.Size = new Size(150, 23);
-            this.filterButton.TabIndex = 25;
-            this.filterButton.Text = StringTable.Strings.Get(7982);
-            this.filterButton.UseVisualStyleBackColor = true;
-            this.filterButton.Click += new EventHandler(this.ExportSelectedRows);
+            this.exportCollectButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.exportCollectButton.Location = new Point(720, 333);
+            this.exportCollectButton.Name = StringTable.Strings.Get(7946);
+            this.exportCollectButton.Size = new Size(150, 23);
+            this.exportCollectButton.TabIndex = 25;
+            this.exportCollectButton.Text = StringTable.Strings.Get(7982);
+            this.exportCollectButton.UseVisualStyleBackColor = true;
+            this.exportCollectButton.Click += new EventHandler(this.ExportSelectedRows);
             // 
-            // clearLogButton
+            // addCollectRowButton
             // 
-            this.clearLogButton.Location = new Point(6, 60);
-            this.clearLogButton.Name = StringTable.Strings.Get(8010);
-            this.clearLogButton.Size = new Size(100, 23);
-            this.clearLogButton.TabIndex = 25;
-            this.clearLogButton.Text = StringTable.Strings.Get(8044);
-            this.clearLogButton.UseVisualStyleBackColor = true;
-            this.clearLogButton.Click += new EventHandler(this.AddImportRow);
+            this.addCollectRowButton.Location = new Point(6, 60);
+            this.addCollectRowButton.Name = StringTable.Strings.Get(8010);
+            this.addCollectRowButton.Size = new Size(100, 23);
+            this.addCollectRowButton.TabIndex = 25;
+            this.addCollectRowButton.Text = StringTable.Strings.Get(8044);
+            this.addCollectRowButton.UseVisualStyleBackColor = true;
+            this.addCollectRowButton.Click += new EventHandler(this.AddImportRow);
             // 
-            // refreshButton
+            // importUrlsButton
             // 
-            this.refreshButton.Location = new Point(8, 6);
-            this.refreshButton.Name = StringTable.Strings.Get(8060);
-            this.refreshButton.Size = new Size(150, 23);
-            this.refreshButton.TabIndex = 25;
-            this.refreshButton.Text = StringTable.Strings.Get(8094);
-            this.refreshButton.UseVisualStyleBackColor = true;
-            this.refreshButton.Click += new EventHandler(this.LoadTextLines);
+            this.importUrlsButton.Location = new Point(8, 6);
+            this.importUrlsButton.Name = StringTable.Strings.Get(8060);
+            this.importUrlsButton.Size = new Size(150, 23);
+            this.importUrlsButton.TabIndex = 25;
+            this.importUrlsButton.Text = StringTable.Strings.Get(8094);
+            this.importUrlsButton.UseVisualStyleBackColor = true;
+            this.importUrlsButton.Click += new EventHandler(this.LoadTextLines);
             // 
-            // linesBox
+            // urlsTextBox
             // 
-            this.linesBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.linesBox.BackColor = Color.White;
-            this.linesBox.Location = new Point(164, 6);
-            this.linesBox.MaxLength = 99999999;
-            this.linesBox.Multiline = true;
-            this.linesBox.Name = StringTable.Strings.Get(8114);
-            this.linesBox.ScrollBars = ScrollBars.Vertical;
-            this.linesBox.Size = new Size(706, 48);
-            this.linesBox.TabIndex = 22;
+            this.urlsTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.urlsTextBox.BackColor = Color.White;
+            this.urlsTextBox.Location = new Point(164, 6);
+            this.urlsTextBox.MaxLength = 99999999;
+            this.urlsTextBox.Multiline = true;
+            this.urlsTextBox.Name = StringTable.Strings.Get(8114);
+            this.urlsTextBox.ScrollBars = ScrollBars.Vertical;
+            this.urlsTextBox.Size = new Size(706, 48);
+            this.urlsTextBox.TabIndex = 22;
             // 
-            // downloadGrid
+            // collectGrid
             // 
-            this.downloadGrid.AllowUserToAddRows = false;
-            this.downloadGrid.AllowUserToDeleteRows = false;
-            this.downloadGrid.AllowUserToResizeRows = false;
-            this.downloadGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.downloadGrid.BackgroundColor = SystemColors.Control;
-            this.downloadGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.downloadGrid.Columns.AddRange(new DataGridViewColumn[] {
+            this.collectGrid.AllowUserToAddRows = false;
+            this.collectGrid.AllowUserToDeleteRows = false;
+            this.collectGrid.AllowUserToResizeRows = false;
+            this.collectGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.collectGrid.BackgroundColor = SystemColors.Control;
+            this.collectGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.collectGrid.Columns.AddRange(new DataGridViewColumn[] {
                 this.selectColumn,
                 this.nameColumn,
                 this.codeColumn,
@@ -765,13 +765,13 @@ namespace VDianUpload
                 this.weightColumn,
                 this.sizeColumn,
                 this.colorColumn});
-            this.downloadGrid.Location = new Point(6, 89);
-            this.downloadGrid.Name = StringTable.Strings.Get(8140);
-            this.downloadGrid.RowHeadersVisible = false;
-            this.downloadGrid.RowTemplate.Height = 23;
-            this.downloadGrid.Size = new Size(866, 231);
-            this.downloadGrid.TabIndex = 1;
-            this.downloadGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.ResultsGrid_CellClick);
+            this.collectGrid.Location = new Point(6, 89);
+            this.collectGrid.Name = StringTable.Strings.Get(8140);
+            this.collectGrid.RowHeadersVisible = false;
+            this.collectGrid.RowTemplate.Height = 23;
+            this.collectGrid.Size = new Size(866, 231);
+            this.collectGrid.TabIndex = 1;
+            this.collectGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.ResultsGrid_CellClick);
             // 
             // selectColumn
             // 
@@ -838,75 +838,75 @@ namespace VDianUpload
             this.colorColumn.HeaderText = StringTable.Strings.Get(8854);
             this.colorColumn.Name = StringTable.Strings.Get(8862);
             // 
-            // productTab
+            // publishTab
             // 
-            this.productTab.BackColor = SystemColors.Control;
-            this.productTab.Controls.Add(this.exportButton);
-            this.productTab.Controls.Add(this.browseFolderButton);
-            this.productTab.Controls.Add(this.testProxyButton);
-            this.productTab.Controls.Add(this.fixedAccount);
-            this.productTab.Controls.Add(this.logBox);
-            this.productTab.Controls.Add(this.proxyHostTextBox);
-            this.productTab.Controls.Add(this.proxyPortTextBox);
-            this.productTab.Controls.Add(this.fixedPrice);
-            this.productTab.Controls.Add(this.delayUpDown2);
-            this.productTab.Controls.Add(this.debugModeCheck);
-            this.productTab.Controls.Add(this.fixedPriceCheck);
-            this.productTab.Controls.Add(this.enableProxyCheck);
-            this.productTab.Controls.Add(this.resultGrid);
-            this.productTab.Controls.Add(this.delayUpDown);
-            this.productTab.Controls.Add(this.statusLabel);
-            this.productTab.Controls.Add(this.delayLabel);
-            this.productTab.Controls.Add(this.browseButton);
-            this.productTab.Controls.Add(this.saveButton);
-            this.productTab.Controls.Add(this.proxyLabel);
-            this.productTab.Controls.Add(this.urlLabel);
-            this.productTab.Controls.Add(this.autoPublishCheck);
-            this.productTab.Controls.Add(this.hiddenOptionCheck);
-            this.productTab.Location = new Point(4, 21);
-            this.productTab.Name = StringTable.Strings.Get(8920);
-            this.productTab.Padding = new Padding(3);
-            this.productTab.Size = new Size(878, 374);
-            this.productTab.TabIndex = 0;
-            this.productTab.Text = StringTable.Strings.Get(8942);
-            // 
-            // exportButton
-            // 
-            this.exportButton.Location = new Point(323, 32);
-            this.exportButton.Name = StringTable.Strings.Get(8958);
-            this.exportButton.Size = new Size(75, 23);
-            this.exportButton.TabIndex = 25;
-            this.exportButton.Text = StringTable.Strings.Get(8986);
-            this.exportButton.UseVisualStyleBackColor = true;
-            this.exportButton.Click += new EventHandler(this.BrowseFolder_Click);
+            this.publishTab.BackColor = SystemColors.Control;
+            this.publishTab.Controls.Add(this.browseFolderButton);
+            this.publishTab.Controls.Add(this.importPublishButton);
+            this.publishTab.Controls.Add(this.replaceButton);
+            this.publishTab.Controls.Add(this.imageFolderTextBox);
+            this.publishTab.Controls.Add(this.logBox);
+            this.publishTab.Controls.Add(this.replaceWithTextBox);
+            this.publishTab.Controls.Add(this.findTextBox);
+            this.publishTab.Controls.Add(this.deliveryTemplateUpDown);
+            this.publishTab.Controls.Add(this.priceUpDown);
+            this.publishTab.Controls.Add(this.unifyFolderCheck);
+            this.publishTab.Controls.Add(this.unifyDeliveryTemplateCheck);
+            this.publishTab.Controls.Add(this.unifyPriceCheck);
+            this.publishTab.Controls.Add(this.publishGrid);
+            this.publishTab.Controls.Add(this.retryCountUpDown);
+            this.publishTab.Controls.Add(this.statusLabel);
+            this.publishTab.Controls.Add(this.retryCountLabel);
+            this.publishTab.Controls.Add(this.startPublishButton);
+            this.publishTab.Controls.Add(this.stopPublishButton);
+            this.publishTab.Controls.Add(this.proxyLabel);
+            this.publishTab.Controls.Add(this.findLabel);
+            this.publishTab.Controls.Add(this.stopOnErrorCheck);
+            this.publishTab.Controls.Add(this.hiddenOptionCheck);
+            this.publishTab.Location = new Point(4, 21);
+            this.publishTab.Name = StringTable.Strings.Get(8920);
+            this.publishTab.Padding = new Padding(3);
+            this.publishTab.Size = new Size(878, 374);
+            this.publishTab.TabIndex = 0;
+            this.publishTab.Text = StringTable.Strings.Get(8942);
             // 
             // browseFolderButton
             // 
-            this.browseFolderButton.Location = new Point(8, 6);
-            this.browseFolderButton.Name = StringTable.Strings.Get(9000);
-            this.browseFolderButton.Size = new Size(150, 23);
-            this.browseFolderButton.TabIndex = 24;
-            this.browseFolderButton.Text = StringTable.Strings.Get(9024);
+            this.browseFolderButton.Location = new Point(323, 32);
+            this.browseFolderButton.Name = StringTable.Strings.Get(8958);
+            this.browseFolderButton.Size = new Size(75, 23);
+            this.browseFolderButton.TabIndex = 25;
+            this.browseFolderButton.Text = StringTable.Strings.Get(8986);
             this.browseFolderButton.UseVisualStyleBackColor = true;
-            this.browseFolderButton.Click += new EventHandler(this.ImportFile_Click);
+            this.browseFolderButton.Click += new EventHandler(this.BrowseFolder_Click);
             // 
-            // testProxyButton
+            // importPublishButton
             // 
-            this.testProxyButton.Location = new Point(576, 58);
-            this.testProxyButton.Name = StringTable.Strings.Get(9046);
-            this.testProxyButton.Size = new Size(75, 23);
-            this.testProxyButton.TabIndex = 22;
-            this.testProxyButton.Text = StringTable.Strings.Get(9080);
-            this.testProxyButton.UseVisualStyleBackColor = true;
-            this.testProxyButton.Click += new EventHandler(this.ReplaceAll_Click);
+            this.importPublishButton.Location = new Point(8, 6);
+            this.importPublishButton.Name = StringTable.Strings.Get(9000);
+            this.importPublishButton.Size = new Size(150, 23);
+            this.importPublishButton.TabIndex = 24;
+            this.importPublishButton.Text = StringTable.Strings.Get(9024);
+            this.importPublishButton.UseVisualStyleBackColor = true;
+            this.importPublishButton.Click += new EventHandler(this.ImportFile_Click);
             // 
-            // fixedAccount
+            // replaceButton
             // 
-            this.fixedAccount.Location = new Point(117, 33);
-            this.fixedAccount.Name = StringTable.Strings.Get(9088);
-            this.fixedAccount.Size = new Size(200, 21);
-            this.fixedAccount.TabIndex = 21;
-            this.fixedAccount.TextChanged += new EventHandler(this.SaveFolderSetting_Click);
+            this.replaceButton.Location = new Point(576, 58);
+            this.replaceButton.Name = StringTable.Strings.Get(9046);
+            this.replaceButton.Size = new Size(75, 23);
+            this.replaceButton.TabIndex = 22;
+            this.replaceButton.Text = StringTable.Strings.Get(9080);
+            this.replaceButton.UseVisualStyleBackColor = true;
+            this.replaceButton.Click += new EventHandler(this.ReplaceAll_Click);
+            // 
+            // imageFolderTextBox
+            // 
+            this.imageFolderTextBox.Location = new Point(117, 33);
+            this.imageFolderTextBox.Name = StringTable.Strings.Get(9088);
+            this.imageFolderTextBox.Size = new Size(200, 21);
+            this.imageFolderTextBox.TabIndex = 21;
+            this.imageFolderTextBox.TextChanged += new EventHandler(this.SaveFolderSetting_Click);
             // 
             // logBox
             // 
@@ -919,73 +919,73 @@ namespace VDianUpload
             this.logBox.Size = new Size(866, 60);
             this.logBox.TabIndex = 21;
             // 
-            // proxyHostTextBox
+            // replaceWithTextBox
             // 
-            this.proxyHostTextBox.Location = new Point(370, 60);
-            this.proxyHostTextBox.Name = StringTable.Strings.Get(9132);
-            this.proxyHostTextBox.Size = new Size(200, 21);
-            this.proxyHostTextBox.TabIndex = 21;
-            this.proxyHostTextBox.TextChanged += new EventHandler(this.SaveReplaceSetting_Click);
+            this.replaceWithTextBox.Location = new Point(370, 60);
+            this.replaceWithTextBox.Name = StringTable.Strings.Get(9132);
+            this.replaceWithTextBox.Size = new Size(200, 21);
+            this.replaceWithTextBox.TabIndex = 21;
+            this.replaceWithTextBox.TextChanged += new EventHandler(this.SaveReplaceSetting_Click);
             // 
-            // proxyPortTextBox
+            // findTextBox
             // 
-            this.proxyPortTextBox.Location = new Point(81, 60);
-            this.proxyPortTextBox.Name = StringTable.Strings.Get(9176);
-            this.proxyPortTextBox.Size = new Size(200, 21);
-            this.proxyPortTextBox.TabIndex = 0;
-            this.proxyPortTextBox.TextChanged += new EventHandler(this.SaveSearchSetting_Click);
+            this.findTextBox.Location = new Point(81, 60);
+            this.findTextBox.Name = StringTable.Strings.Get(9176);
+            this.findTextBox.Size = new Size(200, 21);
+            this.findTextBox.TabIndex = 0;
+            this.findTextBox.TextChanged += new EventHandler(this.SaveSearchSetting_Click);
             // 
-            // fixedPrice
+            // deliveryTemplateUpDown
             // 
-            this.fixedPrice.Location = new Point(447, 8);
-            this.fixedPrice.Maximum = new decimal(new int[] { 99999, 0, 0, 0 });
-            this.fixedPrice.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.fixedPrice.Name = StringTable.Strings.Get(9210);
-            this.fixedPrice.Size = new Size(70, 21);
-            this.fixedPrice.TabIndex = 20;
-            this.fixedPrice.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.deliveryTemplateUpDown.Location = new Point(447, 8);
+            this.deliveryTemplateUpDown.Maximum = new decimal(new int[] { 99999, 0, 0, 0 });
+            this.deliveryTemplateUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.deliveryTemplateUpDown.Name = StringTable.Strings.Get(9210);
+            this.deliveryTemplateUpDown.Size = new Size(70, 21);
+            this.deliveryTemplateUpDown.TabIndex = 20;
+            this.deliveryTemplateUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
-            // delayUpDown2
+            // priceUpDown
             // 
-            this.delayUpDown2.DecimalPlaces = 2;
-            this.delayUpDown2.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
-            this.delayUpDown2.Location = new Point(247, 8);
-            this.delayUpDown2.Maximum = new decimal(new int[] { 99999, 0, 0, 0 });
-            this.delayUpDown2.Minimum = new decimal(new int[] { 1, 0, 0, 131072 });
-            this.delayUpDown2.Name = StringTable.Strings.Get(9226);
-            this.delayUpDown2.Size = new Size(70, 21);
-            this.delayUpDown2.TabIndex = 20;
-            this.delayUpDown2.Value = new decimal(new int[] { 1, 0, 0, 131072 });
+            this.priceUpDown.DecimalPlaces = 2;
+            this.priceUpDown.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
+            this.priceUpDown.Location = new Point(247, 8);
+            this.priceUpDown.Maximum = new decimal(new int[] { 99999, 0, 0, 0 });
+            this.priceUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 131072 });
+            this.priceUpDown.Name = StringTable.Strings.Get(9226);
+            this.priceUpDown.Size = new Size(70, 21);
+            this.priceUpDown.TabIndex = 20;
+            this.priceUpDown.Value = new decimal(new int[] { 1, 0, 0, 131072 });
             // 
-            // debugModeCheck
+            // unifyFolderCheck
             // 
-            this.debugModeCheck.AutoSize = true;
-            this.debugModeCheck.Location = new Point(10, 36);
-            this.debugModeCheck.Name = StringTable.Strings.Get(9246);
-            this.debugModeCheck.Size = new Size(108, 16);
-            this.debugModeCheck.TabIndex = 19;
-            this.debugModeCheck.Text = StringTable.Strings.Get(9272);
-            this.debugModeCheck.UseVisualStyleBackColor = true;
+            this.unifyFolderCheck.AutoSize = true;
+            this.unifyFolderCheck.Location = new Point(10, 36);
+            this.unifyFolderCheck.Name = StringTable.Strings.Get(9246);
+            this.unifyFolderCheck.Size = new Size(108, 16);
+            this.unifyFolderCheck.TabIndex = 19;
+            this.unifyFolderCheck.Text = StringTable.Strings.Get(9272);
+            this.unifyFolderCheck.UseVisualStyleBackColor = true;
             // 
-            // fixedPriceCheck
+            // unifyDeliveryTemplateCheck
             // 
-            this.fixedPriceCheck.AutoSize = true;
-            this.fixedPriceCheck.Location = new Point(375, 9);
-            this.fixedPriceCheck.Name = StringTable.Strings.Get(9290);
-            this.fixedPriceCheck.Size = new Size(72, 16);
-            this.fixedPriceCheck.TabIndex = 19;
-            this.fixedPriceCheck.Text = StringTable.Strings.Get(9310);
-            this.fixedPriceCheck.UseVisualStyleBackColor = true;
+            this.unifyDeliveryTemplateCheck.AutoSize = true;
+            this.unifyDeliveryTemplateCheck.Location = new Point(375, 9);
+            this.unifyDeliveryTemplateCheck.Name = StringTable.Strings.Get(9290);
+            this.unifyDeliveryTemplateCheck.Size = new Size(72, 16);
+            this.unifyDeliveryTemplateCheck.TabIndex = 19;
+            this.unifyDeliveryTemplateCheck.Text = StringTable.Strings.Get(9310);
+            this.unifyDeliveryTemplateCheck.UseVisualStyleBackColor = true;
             // 
-            // enableProxyCheck
+            // unifyPriceCheck
             // 
-            this.enableProxyCheck.AutoSize = true;
-            this.enableProxyCheck.Location = new Point(175, 9);
-            this.enableProxyCheck.Name = StringTable.Strings.Get(9322);
-            this.enableProxyCheck.Size = new Size(72, 16);
-            this.enableProxyCheck.TabIndex = 19;
-            this.enableProxyCheck.Text = StringTable.Strings.Get(9346);
-            this.enableProxyCheck.UseVisualStyleBackColor = true;
+            this.unifyPriceCheck.AutoSize = true;
+            this.unifyPriceCheck.Location = new Point(175, 9);
+            this.unifyPriceCheck.Name = StringTable.Strings.Get(9322);
+            this.unifyPriceCheck.Size = new Size(72, 16);
+            this.unifyPriceCheck.TabIndex = 19;
+            this.unifyPriceCheck.Text = StringTable.Strings.Get(9346);
+            this.unifyPriceCheck.UseVisualStyleBackColor = true;
             // 
             // proxyLabel
             // 
@@ -996,113 +996,113 @@ namespace VDianUpload
             this.proxyLabel.TabIndex = 8;
             this.proxyLabel.Text = StringTable.Strings.Get(9374);
             // 
-            // templateTab
+            // grabTab
             // 
-            this.templateTab.BackColor = SystemColors.Control;
-            this.templateTab.Controls.Add(this.statusLabel2);
-            this.templateTab.Controls.Add(this.downloadImagesCheck);
-            this.templateTab.Controls.Add(this.uploadStopButton);
-            this.templateTab.Controls.Add(this.chooseTemplateButton);
-            this.templateTab.Controls.Add(this.loadTemplateButton);
-            this.templateTab.Controls.Add(this.saveTemplateButton);
-            this.templateTab.Controls.Add(this.deleteTemplateButton);
-            this.templateTab.Controls.Add(this.resultGrid2);
-            this.templateTab.Controls.Add(this.previewButton);
-            this.templateTab.Controls.Add(this.categoryBox);
-            this.templateTab.Controls.Add(this.templateLabel);
-            this.templateTab.Location = new Point(4, 21);
-            this.templateTab.Name = StringTable.Strings.Get(9390);
-            this.templateTab.Size = new Size(878, 374);
-            this.templateTab.TabIndex = 3;
-            this.templateTab.Text = StringTable.Strings.Get(9412);
+            this.grabTab.BackColor = SystemColors.Control;
+            this.grabTab.Controls.Add(this.grabStatusLabel);
+            this.grabTab.Controls.Add(this.skipThumbnailsCheck);
+            this.grabTab.Controls.Add(this.stopGrabButton);
+            this.grabTab.Controls.Add(this.moveSelectedButton);
+            this.grabTab.Controls.Add(this.moveSelectedButton2);
+            this.grabTab.Controls.Add(this.uncheckAllGrabButton);
+            this.grabTab.Controls.Add(this.checkAllGrabButton);
+            this.grabTab.Controls.Add(this.grabGrid);
+            this.grabTab.Controls.Add(this.grabButton);
+            this.grabTab.Controls.Add(this.grabTaskBox);
+            this.grabTab.Controls.Add(this.templateLabel);
+            this.grabTab.Location = new Point(4, 21);
+            this.grabTab.Name = StringTable.Strings.Get(9390);
+            this.grabTab.Size = new Size(878, 374);
+            this.grabTab.TabIndex = 3;
+            this.grabTab.Text = StringTable.Strings.Get(9412);
             // 
-            // statusLabel2
+            // grabStatusLabel
             // 
-            this.statusLabel2.AutoSize = true;
-            this.statusLabel2.ForeColor = Color.Fuchsia;
-            this.statusLabel2.Location = new Point(520, 349);
-            this.statusLabel2.Name = StringTable.Strings.Get(9430);
-            this.statusLabel2.Size = new Size(41, 12);
-            this.statusLabel2.TabIndex = 43;
-            this.statusLabel2.Text = StringTable.Strings.Get(9464);
+            this.grabStatusLabel.AutoSize = true;
+            this.grabStatusLabel.ForeColor = Color.Fuchsia;
+            this.grabStatusLabel.Location = new Point(520, 349);
+            this.grabStatusLabel.Name = StringTable.Strings.Get(9430);
+            this.grabStatusLabel.Size = new Size(41, 12);
+            this.grabStatusLabel.TabIndex = 43;
+            this.grabStatusLabel.Text = StringTable.Strings.Get(9464);
             // 
-            // downloadImagesCheck
+            // skipThumbnailsCheck
             // 
-            this.downloadImagesCheck.AutoSize = true;
-            this.downloadImagesCheck.Checked = true;
-            this.downloadImagesCheck.CheckState = CheckState.Checked;
-            this.downloadImagesCheck.Location = new Point(362, 8);
-            this.downloadImagesCheck.Name = StringTable.Strings.Get(9474);
-            this.downloadImagesCheck.Size = new Size(120, 16);
-            this.downloadImagesCheck.TabIndex = 42;
-            this.downloadImagesCheck.Text = StringTable.Strings.Get(9512);
-            this.downloadImagesCheck.UseVisualStyleBackColor = true;
+            this.skipThumbnailsCheck.AutoSize = true;
+            this.skipThumbnailsCheck.Checked = true;
+            this.skipThumbnailsCheck.CheckState = CheckState.Checked;
+            this.skipThumbnailsCheck.Location = new Point(362, 8);
+            this.skipThumbnailsCheck.Name = StringTable.Strings.Get(9474);
+            this.skipThumbnailsCheck.Size = new Size(120, 16);
+            this.skipThumbnailsCheck.TabIndex = 42;
+            this.skipThumbnailsCheck.Text = StringTable.Strings.Get(9512);
+            this.skipThumbnailsCheck.UseVisualStyleBackColor = true;
             // 
-            // uploadStopButton
+            // stopGrabButton
             // 
-            this.uploadStopButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.uploadStopButton.BackColor = SystemColors.Control;
-            this.uploadStopButton.Enabled = false;
-            this.uploadStopButton.Location = new Point(473, 344);
-            this.uploadStopButton.Name = StringTable.Strings.Get(9534);
-            this.uploadStopButton.Size = new Size(41, 23);
-            this.uploadStopButton.TabIndex = 41;
-            this.uploadStopButton.Text = StringTable.Strings.Get(9564);
-            this.uploadStopButton.UseVisualStyleBackColor = false;
-            this.uploadStopButton.Click += new EventHandler(this.StopUpload);
+            this.stopGrabButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.stopGrabButton.BackColor = SystemColors.Control;
+            this.stopGrabButton.Enabled = false;
+            this.stopGrabButton.Location = new Point(473, 344);
+            this.stopGrabButton.Name = StringTable.Strings.Get(9534);
+            this.stopGrabButton.Size = new Size(41, 23);
+            this.stopGrabButton.TabIndex = 41;
+            this.stopGrabButton.Text = StringTable.Strings.Get(9564);
+            this.stopGrabButton.UseVisualStyleBackColor = false;
+            this.stopGrabButton.Click += new EventHandler(this.StopUpload);
             // 
-            // chooseTemplateButton
+            // moveSelectedButton
             // 
-            this.chooseTemplateButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.chooseTemplateButton.Location = new Point(161, 344);
-            this.chooseTemplateButton.Name = StringTable.Strings.Get(9572);
-            this.chooseTemplateButton.Size = new Size(150, 23);
-            this.chooseTemplateButton.TabIndex = 40;
-            this.chooseTemplateButton.Text = StringTable.Strings.Get(9598);
-            this.chooseTemplateButton.UseVisualStyleBackColor = true;
-            this.chooseTemplateButton.Click += new EventHandler(this.SubmitSelectedRecords);
+            this.moveSelectedButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.moveSelectedButton.Location = new Point(161, 344);
+            this.moveSelectedButton.Name = StringTable.Strings.Get(9572);
+            this.moveSelectedButton.Size = new Size(150, 23);
+            this.moveSelectedButton.TabIndex = 40;
+            this.moveSelectedButton.Text = StringTable.Strings.Get(9598);
+            this.moveSelectedButton.UseVisualStyleBackColor = true;
+            this.moveSelectedButton.Click += new EventHandler(this.SubmitSelectedRecords);
             // 
-            // loadTemplateButton
+            // moveSelectedButton2
             // 
-            this.loadTemplateButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.loadTemplateButton.Location = new Point(317, 344);
-            this.loadTemplateButton.Name = StringTable.Strings.Get(9618);
-            this.loadTemplateButton.Size = new Size(150, 23);
-            this.loadTemplateButton.TabIndex = 40;
-            this.loadTemplateButton.Text = StringTable.Strings.Get(9648);
-            this.loadTemplateButton.UseVisualStyleBackColor = true;
-            this.loadTemplateButton.Click += new EventHandler(this.SubmitSelectedRecords);
+            this.moveSelectedButton2.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.moveSelectedButton2.Location = new Point(317, 344);
+            this.moveSelectedButton2.Name = StringTable.Strings.Get(9618);
+            this.moveSelectedButton2.Size = new Size(150, 23);
+            this.moveSelectedButton2.TabIndex = 40;
+            this.moveSelectedButton2.Text = StringTable.Strings.Get(9648);
+            this.moveSelectedButton2.UseVisualStyleBackColor = true;
+            this.moveSelectedButton2.Click += new EventHandler(this.SubmitSelectedRecords);
             // 
-            // saveTemplateButton
+            // uncheckAllGrabButton
             // 
-            this.saveTemplateButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.saveTemplateButton.Location = new Point(65, 344);
-            this.saveTemplateButton.Name = StringTable.Strings.Get(9668);
-            this.saveTemplateButton.Size = new Size(50, 23);
-            this.saveTemplateButton.TabIndex = 38;
-            this.saveTemplateButton.Text = StringTable.Strings.Get(9702);
-            this.saveTemplateButton.UseVisualStyleBackColor = true;
-            this.saveTemplateButton.Click += new EventHandler(this.ClearAllSelections);
+            this.uncheckAllGrabButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.uncheckAllGrabButton.Location = new Point(65, 344);
+            this.uncheckAllGrabButton.Name = StringTable.Strings.Get(9668);
+            this.uncheckAllGrabButton.Size = new Size(50, 23);
+            this.uncheckAllGrabButton.TabIndex = 38;
+            this.uncheckAllGrabButton.Text = StringTable.Strings.Get(9702);
+            this.uncheckAllGrabButton.UseVisualStyleBackColor = true;
+            this.uncheckAllGrabButton.Click += new EventHandler(this.ClearAllSelections);
             // 
-            // deleteTemplateButton
+            // checkAllGrabButton
             // 
-            this.deleteTemplateButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.deleteTemplateButton.Location = new Point(9, 344);
-            this.deleteTemplateButton.Name = StringTable.Strings.Get(9712);
-            this.deleteTemplateButton.Size = new Size(50, 23);
-            this.deleteTemplateButton.TabIndex = 39;
-            this.deleteTemplateButton.Text = StringTable.Strings.Get(9750);
-            this.deleteTemplateButton.UseVisualStyleBackColor = true;
-            this.deleteTemplateButton.Click += new EventHandler(this.SelectAllRows);
+            this.checkAllGrabButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.checkAllGrabButton.Location = new Point(9, 344);
+            this.checkAllGrabButton.Name = StringTable.Strings.Get(9712);
+            this.checkAllGrabButton.Size = new Size(50, 23);
+            this.checkAllGrabButton.TabIndex = 39;
+            this.checkAllGrabButton.Text = StringTable.Strings.Get(9750);
+            this.checkAllGrabButton.UseVisualStyleBackColor = true;
+            this.checkAllGrabButton.Click += new EventHandler(this.SelectAllRows);
             // 
-            // resultGrid2
+            // grabGrid
             // 
-            this.resultGrid2.AllowUserToAddRows = false;
-            this.resultGrid2.AllowUserToDeleteRows = false;
-            this.resultGrid2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.resultGrid2.BackgroundColor = SystemColors.Control;
-            this.resultGrid2.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.resultGrid2.Columns.AddRange(new DataGridViewColumn[] {
+            this.grabGrid.AllowUserToAddRows = false;
+            this.grabGrid.AllowUserToDeleteRows = false;
+            this.grabGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.grabGrid.BackgroundColor = SystemColors.Control;
+            this.grabGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grabGrid.Columns.AddRange(new DataGridViewColumn[] {
                 this.overwriteColumn,
                 this.fieldColumn,
                 this.thumbnailColumn,
@@ -1113,12 +1113,12 @@ namespace VDianUpload
                 this.typeColumn,
                 this.formatColumn,
                 this.hiddenColumn});
-            this.resultGrid2.Location = new Point(8, 30);
-            this.resultGrid2.Name = StringTable.Strings.Get(9758);
-            this.resultGrid2.RowHeadersVisible = false;
-            this.resultGrid2.RowTemplate.Height = 23;
-            this.resultGrid2.Size = new Size(865, 308);
-            this.resultGrid2.TabIndex = 37;
+            this.grabGrid.Location = new Point(8, 30);
+            this.grabGrid.Name = StringTable.Strings.Get(9758);
+            this.grabGrid.RowHeadersVisible = false;
+            this.grabGrid.RowTemplate.Height = 23;
+            this.grabGrid.Size = new Size(865, 308);
+            this.grabGrid.TabIndex = 37;
             // 
             // overwriteColumn
             // 
@@ -1197,23 +1197,23 @@ namespace VDianUpload
             this.hiddenColumn.Name = StringTable.Strings.Get(10366);
             this.hiddenColumn.Visible = false;
             // 
-            // previewButton
+            // grabButton
             // 
-            this.previewButton.Location = new Point(251, 3);
-            this.previewButton.Name = StringTable.Strings.Get(10402);
-            this.previewButton.Size = new Size(105, 23);
-            this.previewButton.TabIndex = 36;
-            this.previewButton.Text = StringTable.Strings.Get(10432);
-            this.previewButton.UseVisualStyleBackColor = true;
-            this.previewButton.Click += new EventHandler(this.SearchRecords);
+            this.grabButton.Location = new Point(251, 3);
+            this.grabButton.Name = StringTable.Strings.Get(10402);
+            this.grabButton.Size = new Size(105, 23);
+            this.grabButton.TabIndex = 36;
+            this.grabButton.Text = StringTable.Strings.Get(10432);
+            this.grabButton.UseVisualStyleBackColor = true;
+            this.grabButton.Click += new EventHandler(this.SearchRecords);
             // 
-            // categoryBox
+            // grabTaskBox
             // 
-            this.categoryBox.FormattingEnabled = true;
-            this.categoryBox.Location = new Point(65, 4);
-            this.categoryBox.Name = StringTable.Strings.Get(10448);
-            this.categoryBox.Size = new Size(180, 20);
-            this.categoryBox.TabIndex = 35;
+            this.grabTaskBox.FormattingEnabled = true;
+            this.grabTaskBox.Location = new Point(65, 4);
+            this.grabTaskBox.Name = StringTable.Strings.Get(10448);
+            this.grabTaskBox.Size = new Size(180, 20);
+            this.grabTaskBox.TabIndex = 35;
             // 
             // templateLabel
             // 
@@ -1234,30 +1234,30 @@ namespace VDianUpload
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(886, 528);
             this.Controls.Add(this.mainTabs);
-            this.Controls.Add(this.loginButton);
-            this.Controls.Add(this.loginBrowser);
+            this.Controls.Add(this.registerButton);
+            this.Controls.Add(this.noticeBrowser);
             this.Controls.Add(this.titleLabel);
-            this.Controls.Add(this.accountLabel);
+            this.Controls.Add(this.expiryCaptionLabel);
             this.Name = StringTable.Strings.Get(10540);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = StringTable.Strings.Get(10554);
             this.Load += new EventHandler(this.OnFormLoad);
-            ((ISupportInitialize)this.resultGrid).EndInit();
-            ((ISupportInitialize)this.delayUpDown).EndInit();
+            ((ISupportInitialize)this.publishGrid).EndInit();
+            ((ISupportInitialize)this.retryCountUpDown).EndInit();
             this.mainTabs.ResumeLayout(false);
-            this.settingsTab.ResumeLayout(false);
-            this.settingsTab.PerformLayout();
-            ((ISupportInitialize)this.productGrid).EndInit();
-            this.logTab.ResumeLayout(false);
-            this.logTab.PerformLayout();
-            ((ISupportInitialize)this.downloadGrid).EndInit();
-            this.productTab.ResumeLayout(false);
-            this.productTab.PerformLayout();
-            ((ISupportInitialize)this.fixedPrice).EndInit();
-            ((ISupportInitialize)this.delayUpDown2).EndInit();
-            this.templateTab.ResumeLayout(false);
-            this.templateTab.PerformLayout();
-            ((ISupportInitialize)this.resultGrid2).EndInit();
+            this.accountTab.ResumeLayout(false);
+            this.accountTab.PerformLayout();
+            ((ISupportInitialize)this.accountGrid).EndInit();
+            this.collectTab.ResumeLayout(false);
+            this.collectTab.PerformLayout();
+            ((ISupportInitialize)this.collectGrid).EndInit();
+            this.publishTab.ResumeLayout(false);
+            this.publishTab.PerformLayout();
+            ((ISupportInitialize)this.deliveryTemplateUpDown).EndInit();
+            ((ISupportInitialize)this.priceUpDown).EndInit();
+            this.grabTab.ResumeLayout(false);
+            this.grabTab.PerformLayout();
+            ((ISupportInitialize)this.grabGrid).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -23,7 +23,7 @@ namespace VDianUpload
         /// </summary>
         private void SearchRecords(object sender, EventArgs e)
         {
-            if (categoryBox.SelectedIndex <= 0)
+            if (grabTaskBox.SelectedIndex <= 0)
             {
                 MessageBox.Show("请选任务对应的店铺用户名");
                 return;
@@ -31,7 +31,7 @@ namespace VDianUpload
 
             // Single quotes are doubled so a shop name containing ' still forms a valid
             // DataTable.Select filter instead of ending the string literal early.
-            DataRow[] rowFinds = accountTable.Select("添加机器任务名 = '" + categoryBox.Text.Replace("'", "''") + "'");
+            DataRow[] rowFinds = accountTable.Select("添加机器任务名 = '" + grabTaskBox.Text.Replace("'", "''") + "'");
             if (rowFinds.Length == 0)
             {
                 MessageBox.Show("提取宝贝任务不存在");
@@ -105,11 +105,11 @@ namespace VDianUpload
             string my_yz = Regex.Match(str_query, resultPattern2).Groups["yz"].Value;
             string str_post_yzurl = Regex.Match(str_query, resultPattern2).Groups["yzurl"].Value;
 
-            resultGrid2.Rows.Clear();
+            grabGrid.Rows.Clear();
 
             stopRequested = false;
 
-            statusLabel2.Text = "等待上传";
+            grabStatusLabel.Text = "等待上传";
 
             DisableControls();
 
@@ -121,7 +121,7 @@ namespace VDianUpload
             {
                 if (stopRequested)
                 {
-                    statusLabel2.Text = "上传结束";
+                    grabStatusLabel.Text = "上传结束";
                     return;
                 }
                 // This loop runs on the UI thread, so DoEvents keeps the form responsive and lets
@@ -138,7 +138,7 @@ namespace VDianUpload
                 {
                     if (stopRequested)
                     {
-                        statusLabel2.Text = "停止抢宝贝";
+                        grabStatusLabel.Text = "停止抢宝贝";
                         return;
                     }
                     Application.DoEvents();
@@ -158,7 +158,7 @@ namespace VDianUpload
                 {
                     if (stopRequested)
                     {
-                        statusLabel2.Text = "停止抢宝贝";
+                        grabStatusLabel.Text = "停止抢宝贝";
                         return;
                     }
                     Application.DoEvents();
@@ -178,7 +178,7 @@ namespace VDianUpload
                     // still added, just without an image.
                     Bitmap pic = null;
 
-                    if (!downloadImagesCheck.Checked)
+                    if (!skipThumbnailsCheck.Checked)
                     {
                         try
                         {
@@ -198,13 +198,13 @@ namespace VDianUpload
 
                     // The first cell is true, so new rows start ticked. Numbering continues across
                     // pages, e.g. 20 items on page 0 make the first item of page 1 number 21.
-                    AddGridRow(resultGrid2, new object[] { true, ++up_each_once, pic, str_weidian_User, mh.Groups["Price"].Value, mh.Groups["ProductId"].Value, mh.Groups["Stock"].Value, mh.Groups["Title"].Value, mh.Groups["ProductImage"].Value, product_id });
+                    AddGridRow(grabGrid, new object[] { true, ++up_each_once, pic, str_weidian_User, mh.Groups["Price"].Value, mh.Groups["ProductId"].Value, mh.Groups["Stock"].Value, mh.Groups["Title"].Value, mh.Groups["ProductImage"].Value, product_id });
                 }
                 count++;
 
             }
 
-            statusLabel2.Text = "抢宝贝结束";
+            grabStatusLabel.Text = "抢宝贝结束";
 
             stopRequested = true;
             EnableControls();
@@ -221,7 +221,7 @@ namespace VDianUpload
 
         private void SelectAllRows(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow rw in resultGrid2.Rows)
+            foreach (DataGridViewRow rw in grabGrid.Rows)
             {
                 rw.Cells["Enable"].Value = true;
             }
@@ -229,7 +229,7 @@ namespace VDianUpload
 
         private void ClearAllSelections(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow rw in resultGrid2.Rows)
+            foreach (DataGridViewRow rw in grabGrid.Rows)
             {
                 rw.Cells["Enable"].Value = false;
             }
@@ -237,13 +237,13 @@ namespace VDianUpload
 
         private void SubmitSelectedRecords(object sender, EventArgs e)
         {
-            if (resultGrid2.Rows.Count == 0)
+            if (grabGrid.Rows.Count == 0)
             {
                 return;
             }
 
             bool flg = false;
-            foreach (DataGridViewRow rw in resultGrid2.Rows)
+            foreach (DataGridViewRow rw in grabGrid.Rows)
             {
                 // Assumes column 0 holds a bool, which AddGridRow always sets for rows made by the
                 // search.
@@ -267,13 +267,13 @@ namespace VDianUpload
                 return;
             }
 
-            if (categoryBox.SelectedIndex <= 0)
+            if (grabTaskBox.SelectedIndex <= 0)
             {
                 MessageBox.Show("请选择目标微店账号");
                 return;
             }
 
-            DataRow[] rowFinds = accountTable.Select("添加机器任务名 = '" + categoryBox.Text.Replace("'", "''") + "'");
+            DataRow[] rowFinds = accountTable.Select("添加机器任务名 = '" + grabTaskBox.Text.Replace("'", "''") + "'");
             if (rowFinds.Length == 0)
             {
                 MessageBox.Show("提取宝贝任务不存在");
@@ -342,11 +342,11 @@ namespace VDianUpload
 
             stopRequested = false;
 
-            statusLabel2.Text = "等待上传";
+            grabStatusLabel.Text = "等待上传";
 
             StringBuilder sb = new StringBuilder("");
             List<DataGridViewRow> lstRows = new List<DataGridViewRow>();
-            foreach (DataGridViewRow rw in resultGrid2.Rows)
+            foreach (DataGridViewRow rw in grabGrid.Rows)
             {
                 if ((bool)rw.Cells[0].Value)
                 {
@@ -367,7 +367,7 @@ namespace VDianUpload
             {
                 if (stopRequested)
                 {
-                    statusLabel2.Text = "已终止！";
+                    grabStatusLabel.Text = "已终止！";
                     return;
                 }
                 Application.DoEvents();
@@ -379,11 +379,11 @@ namespace VDianUpload
             if (PostProductIdStr.Contains(defaultCategory))
             {
                 int count1 = lstRows.Count;
-                // Removes the rows from the saved list rather than while walking resultGrid2.Rows,
+                // Removes the rows from the saved list rather than while walking grabGrid.Rows,
                 // which would change the collection during enumeration.
                 for (int i = count1 - 1; i >= 0; i--)
                 {
-                    resultGrid2.Rows.Remove(lstRows[i]);
+                    grabGrid.Rows.Remove(lstRows[i]);
                 }
                 MessageBox.Show("添加宝贝成功");
             }
@@ -392,7 +392,7 @@ namespace VDianUpload
                 MessageBox.Show("添加宝贝失败" + PostProductIdStr);
             }
 
-            statusLabel2.Text = "介绍上传完成";
+            grabStatusLabel.Text = "介绍上传完成";
 
             stopRequested = true;
             EnableControls();

@@ -36,17 +36,17 @@ namespace VDianUpload
                     }
                 }
             }
-            this.productGrid.DataSource = this.accountTable;
+            this.accountGrid.DataSource = this.accountTable;
             // The combo box is bound to a copy so that the blank row inserted at index 0 never
-            // appears in productGrid or gets saved by SaveRecords. Selecting index 0 starts the
+            // appears in accountGrid or gets saved by SaveRecords. Selecting index 0 starts the
             // combo on that empty entry.
             DataTable table = this.accountTable.Copy();
             table.Rows.InsertAt(table.NewRow(), 0);
-            this.categoryBox.DisplayMember = StringTable.Strings.DTEnPh8BYM(0x42EC);
-            this.categoryBox.ValueMember = StringTable.Strings.DTEnPh8BYM(0x4302);
-            this.categoryBox.DataSource = table;
-            this.categoryBox.SelectedIndex = 0;
-            this.resultGrid2.DataSource = null;
+            this.grabTaskBox.DisplayMember = StringTable.Strings.DTEnPh8BYM(0x42EC);
+            this.grabTaskBox.ValueMember = StringTable.Strings.DTEnPh8BYM(0x4302);
+            this.grabTaskBox.DataSource = table;
+            this.grabTaskBox.SelectedIndex = 0;
+            this.grabGrid.DataSource = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -69,15 +69,15 @@ namespace VDianUpload
         {
             // Checked masks the password box and hides grid column 4. Unchecked shows the plain
             // text and the column.
-            if (this.showPasswordCheck.Checked)
+            if (this.hidePasswordCheck.Checked)
             {
                 this.passwordBox.PasswordChar = '*';
-                this.productGrid.Columns[4].Visible = false;
+                this.accountGrid.Columns[4].Visible = false;
             }
             else
             {
                 this.passwordBox.PasswordChar = '\0';
-                this.productGrid.Columns[4].Visible = true;
+                this.accountGrid.Columns[4].Visible = true;
             }
         }
 
@@ -86,8 +86,8 @@ namespace VDianUpload
         {
             // The trimmed text is written back to the box, so the user sees exactly what gets
             // stored.
-            this.descriptionTextBox.Text = this.descriptionTextBox.Text.Trim();
-            if (this.descriptionTextBox.Text == "")
+            this.accountTextBox.Text = this.accountTextBox.Text.Trim();
+            if (this.accountTextBox.Text == "")
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x437E));
             }
@@ -100,7 +100,7 @@ namespace VDianUpload
                 // Only this one line is appended to the file. LoadRecords then rereads the whole
                 // file so the grid matches what is on disk, and the unregistered limit applies
                 // again on that reload.
-                string s = string.Format(this.rowFormat, new object[] { this.categoryCombo.Text, this.descriptionTextBox.Text, this.passwordBox.Text, this.categoryCombo.SelectedValue, "" });
+                string s = string.Format(this.rowFormat, new object[] { this.categoryCombo.Text, this.accountTextBox.Text, this.passwordBox.Text, this.categoryCombo.SelectedValue, "" });
                 ShareMethods.SaveFile(this.outputPath, s, true);
                 this.LoadRecords();
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x439C));
@@ -172,14 +172,14 @@ namespace VDianUpload
             if (this.openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string fileInfo = ShareMethods.GetFileInfo(this.openFileDialog.FileName);
-                this.linesBox.Text = "";
+                this.urlsTextBox.Text = "";
                 foreach (string str2 in Regex.Split(fileInfo, StringTable.Strings.DTEnPh8BYM(0x445C)))
                 {
                     // Lowercasing and trimming apply only to the pattern test. The line is added
                     // with its original case, trimmed.
                     if (Regex.IsMatch(str2.ToLower().Trim(), StringTable.Strings.DTEnPh8BYM(0x4464)))
                     {
-                        this.linesBox.AppendText(string.Format(StringTable.Strings.DTEnPh8BYM(0x447C), str2.Trim()));
+                        this.urlsTextBox.AppendText(string.Format(StringTable.Strings.DTEnPh8BYM(0x447C), str2.Trim()));
                     }
                 }
             }
@@ -219,7 +219,7 @@ namespace VDianUpload
                         }
                     }
                 }
-                this.resultGrid.DataSource = this.importTable;
+                this.publishGrid.DataSource = this.importTable;
             }
         }
 
@@ -299,7 +299,7 @@ namespace VDianUpload
                     // In batch mode the target table is emptied first. Otherwise new rows are
                     // appended and numbering continues from the existing count: with 3 rows
                     // present and 2 selected, the new rows get 4 and 5.
-                    if (this.batchModeRadio.Checked)
+                    if (this.replaceRadio.Checked)
                     {
                         this.importTable.Clear();
                     }

@@ -63,7 +63,7 @@ namespace VDianUpload
             }
             if (registered)
             {
-                loginButton.Visible = false;
+                registerButton.Visible = false;
                 // The title must contain "---", or IndexOf returns -1 and Substring throws.
                 // Everything from the marker onward is removed.
                 this.Text = this.Text.Substring(0, this.Text.IndexOf("---"));
@@ -87,10 +87,10 @@ namespace VDianUpload
             accountTable.Columns.Add("user_udid");
             accountTable.Columns.Add("beginPrice");
             LoadRecords();
-            productGrid.DataSource = accountTable;
+            accountGrid.DataSource = accountTable;
             // The grid shows only designer columns, so their DataPropertyName must match the
             // column names of resultTable.
-            downloadGrid.AutoGenerateColumns = false;
+            collectGrid.AutoGenerateColumns = false;
             resultTable = new DataTable();
             resultTable.Columns.Add("Checked", typeof(Boolean));
             resultTable.Columns.Add("Num", typeof(Int32));
@@ -101,7 +101,7 @@ namespace VDianUpload
             resultTable.Columns.Add("cookie");
             resultTable.Columns.Add("token");
             resultTable.Columns.Add("remark");
-            downloadGrid.DataSource = resultTable;
+            collectGrid.DataSource = resultTable;
             importTable = new DataTable();
             importTable.Columns.Add("Num", typeof(Int32));
             importTable.Columns.Add("name");
@@ -111,25 +111,25 @@ namespace VDianUpload
             importTable.Columns.Add("beginPrice");
             importTable.Columns.Add("endPrice");
             importTable.Columns.Add("shopName");
-            resultGrid.DataSource = importTable;
+            publishGrid.DataSource = importTable;
 
             try
             {
                 // A bad number, or a value outside the control's Minimum/Maximum, is swallowed,
                 // and the designer default stays.
-                delayUpDown2.Value = decimal.Parse(Ini.IniReadValue("1", "DescStartNum1"));
+                priceUpDown.Value = decimal.Parse(Ini.IniReadValue("1", "DescStartNum1"));
             }
             catch { }
             try
             {
-                fixedPrice.Value = decimal.Parse(Ini.IniReadValue("1", "TitleEndNum"));
+                deliveryTemplateUpDown.Value = decimal.Parse(Ini.IniReadValue("1", "TitleEndNum"));
             }
             catch { }
             // All saved options come from INI section "1". A missing key leaves the control with
             // whatever IniReadValue returns.
-            fixedAccount.Text = Ini.IniReadValue("1", "PrefixTitle1");
-            proxyPortTextBox.Text = Ini.IniReadValue("1", "SuffixTitle1");
-            proxyHostTextBox.Text = Ini.IniReadValue("1", "ckPic");
+            imageFolderTextBox.Text = Ini.IniReadValue("1", "PrefixTitle1");
+            findTextBox.Text = Ini.IniReadValue("1", "SuffixTitle1");
+            replaceWithTextBox.Text = Ini.IniReadValue("1", "ckPic");
             defaultSource = Ini.IniReadValue("1", "ckReplacePic");
             // The handler is added on every load. It returns true only when there are no SSL
             // policy errors.
@@ -153,7 +153,7 @@ namespace VDianUpload
             // int.Parse below is not caught here and leaves OnFormLoad.
             string htmlStr1 = Network.HttpClientHelper.Request(proxyPassword, 10000, "GBK", true);
             if (htmlStr1 == "") { htmlStr1 = csrfToken; }
-            loginBrowser.DocumentText = htmlStr1;
+            noticeBrowser.DocumentText = htmlStr1;
             // Each value is parsed only when its marker is present. If a value is missing, the
             // field keeps its current value.
             if (Regex.IsMatch(htmlStr1, "###isFree###")) {
@@ -193,7 +193,7 @@ namespace VDianUpload
             }
         }
         /// <summary>
-        /// Mirror of DisableControls. removeRowButton, saveButton and uploadStopButton take the opposite
+        /// Mirror of DisableControls. stopCollectButton, stopPublishButton and stopGrabButton take the opposite
         /// state of every other control.
         /// </summary>
         private void EnableControls() {
@@ -203,57 +203,57 @@ namespace VDianUpload
             }
             else {
                 categoryCombo.Enabled = true;
-                descriptionTextBox.Enabled = true;
+                accountTextBox.Enabled = true;
                 passwordBox.Enabled = true;
-                showPasswordCheck.Enabled = true;
-                addProductButton.Enabled = true;
-                productGrid.Columns[0].ReadOnly = false;
-                importButton.Enabled = true;
-                pauseButton.Enabled = true;
-                stopButton.Enabled = true;
-                startButton.Enabled = true;
-                refreshButton.Enabled = true;
-                linesBox.Enabled = true;
-                clearLogButton.Enabled = true;
-                moveUpButton.Enabled = true;
-                editTemplateButton.Enabled = true;
-                moveDownButton.Enabled = true;
-                removeRowButton.Enabled = false;
-                this.downloadGrid.Columns[0].ReadOnly = false;
-                pasteButton.Enabled = true;
-                copyButton.Enabled = true;
-                selectAllButton.Enabled = true;
-                sortButton.Enabled = true;
-                singleModeRadio.Enabled = true;
-                batchModeRadio.Enabled = true;
-                filterButton.Enabled = true;
+                hidePasswordCheck.Enabled = true;
+                addAccountButton.Enabled = true;
+                accountGrid.Columns[0].ReadOnly = false;
+                checkAllAccountsButton.Enabled = true;
+                uncheckAllAccountsButton.Enabled = true;
+                saveAccountsButton.Enabled = true;
+                deleteAccountsButton.Enabled = true;
+                importUrlsButton.Enabled = true;
+                urlsTextBox.Enabled = true;
+                addCollectRowButton.Enabled = true;
+                clearCollectButton.Enabled = true;
+                importCollectButton.Enabled = true;
+                startCollectButton.Enabled = true;
+                stopCollectButton.Enabled = false;
+                this.collectGrid.Columns[0].ReadOnly = false;
+                checkAllCollectButton.Enabled = true;
+                uncheckAllCollectButton.Enabled = true;
+                deleteCollectRowsButton.Enabled = true;
+                moveToPublishButton.Enabled = true;
+                appendRadio.Enabled = true;
+                replaceRadio.Enabled = true;
+                exportCollectButton.Enabled = true;
+                importPublishButton.Enabled = true;
+                unifyPriceCheck.Enabled = true;
+                priceUpDown.Enabled = true;
+                unifyDeliveryTemplateCheck.Enabled = true;
+                deliveryTemplateUpDown.Enabled = true;
+                unifyFolderCheck.Enabled = true;
+                imageFolderTextBox.Enabled = true;
                 browseFolderButton.Enabled = true;
-                enableProxyCheck.Enabled = true;
-                delayUpDown2.Enabled = true;
-                fixedPriceCheck.Enabled = true;
-                fixedPrice.Enabled = true;
-                debugModeCheck.Enabled = true;
-                fixedAccount.Enabled = true;
-                exportButton.Enabled = true;
-                delayUpDown.Enabled = true;
+                retryCountUpDown.Enabled = true;
                 hiddenOptionCheck.Enabled = true;
-                proxyPortTextBox.Enabled = true;
-                proxyHostTextBox.Enabled = true;
-                testProxyButton.Enabled = true;
-                browseButton.Enabled = true;
-                saveButton.Enabled = false;
-                categoryBox.Enabled = true;
-                previewButton.Enabled = true;
-                downloadImagesCheck.Enabled = true;
-                deleteTemplateButton.Enabled = true;
-                saveTemplateButton.Enabled = true;
-                chooseTemplateButton.Enabled = true;
-                loadTemplateButton.Enabled = true;
-                uploadStopButton.Enabled = false;
+                findTextBox.Enabled = true;
+                replaceWithTextBox.Enabled = true;
+                replaceButton.Enabled = true;
+                startPublishButton.Enabled = true;
+                stopPublishButton.Enabled = false;
+                grabTaskBox.Enabled = true;
+                grabButton.Enabled = true;
+                skipThumbnailsCheck.Enabled = true;
+                checkAllGrabButton.Enabled = true;
+                uncheckAllGrabButton.Enabled = true;
+                moveSelectedButton.Enabled = true;
+                moveSelectedButton2.Enabled = true;
+                stopGrabButton.Enabled = false;
             }
         }
         /// <summary>
-        /// This locks the inputs during a run. Only removeRowButton, saveButton and uploadStopButton
+        /// This locks the inputs during a run. Only stopCollectButton, stopPublishButton and stopGrabButton
         /// become enabled.
         /// </summary>
         private void DisableControls() {
@@ -262,53 +262,53 @@ namespace VDianUpload
             }
             else {
                 categoryCombo.Enabled = false;
-                descriptionTextBox.Enabled = false;
+                accountTextBox.Enabled = false;
                 passwordBox.Enabled = false;
-                showPasswordCheck.Enabled = false;
-                addProductButton.Enabled = false;
-                productGrid.Columns[0].ReadOnly = true;
-                importButton.Enabled = false;
-                pauseButton.Enabled = false;
-                stopButton.Enabled = false;
-                startButton.Enabled = false;
-                refreshButton.Enabled = false;
-                linesBox.Enabled = false;
-                clearLogButton.Enabled = false;
-                moveUpButton.Enabled = false;
-                editTemplateButton.Enabled = false;
-                moveDownButton.Enabled = false;
-                removeRowButton.Enabled = true;
-                this.downloadGrid.Columns[0].ReadOnly = true;
-                pasteButton.Enabled = false;
-                copyButton.Enabled = false;
-                selectAllButton.Enabled = false;
-                sortButton.Enabled = false;
-                singleModeRadio.Enabled = false;
-                batchModeRadio.Enabled = false;
-                filterButton.Enabled = false;
+                hidePasswordCheck.Enabled = false;
+                addAccountButton.Enabled = false;
+                accountGrid.Columns[0].ReadOnly = true;
+                checkAllAccountsButton.Enabled = false;
+                uncheckAllAccountsButton.Enabled = false;
+                saveAccountsButton.Enabled = false;
+                deleteAccountsButton.Enabled = false;
+                importUrlsButton.Enabled = false;
+                urlsTextBox.Enabled = false;
+                addCollectRowButton.Enabled = false;
+                clearCollectButton.Enabled = false;
+                importCollectButton.Enabled = false;
+                startCollectButton.Enabled = false;
+                stopCollectButton.Enabled = true;
+                this.collectGrid.Columns[0].ReadOnly = true;
+                checkAllCollectButton.Enabled = false;
+                uncheckAllCollectButton.Enabled = false;
+                deleteCollectRowsButton.Enabled = false;
+                moveToPublishButton.Enabled = false;
+                appendRadio.Enabled = false;
+                replaceRadio.Enabled = false;
+                exportCollectButton.Enabled = false;
+                importPublishButton.Enabled = false;
+                unifyPriceCheck.Enabled = false;
+                priceUpDown.Enabled = false;
+                unifyDeliveryTemplateCheck.Enabled = false;
+                deliveryTemplateUpDown.Enabled = false;
+                unifyFolderCheck.Enabled = false;
+                imageFolderTextBox.Enabled = false;
                 browseFolderButton.Enabled = false;
-                enableProxyCheck.Enabled = false;
-                delayUpDown2.Enabled = false;
-                fixedPriceCheck.Enabled = false;
-                fixedPrice.Enabled = false;
-                debugModeCheck.Enabled = false;
-                fixedAccount.Enabled = false;
-                exportButton.Enabled = false;
-                delayUpDown.Enabled = false;
+                retryCountUpDown.Enabled = false;
                 hiddenOptionCheck.Enabled = false;
-                proxyPortTextBox.Enabled = false;
-                proxyHostTextBox.Enabled = false;
-                testProxyButton.Enabled = false;
-                browseButton.Enabled = false;
-                saveButton.Enabled = true;
-                categoryBox.Enabled = false;
-                previewButton.Enabled = false;
-                downloadImagesCheck.Enabled = false;
-                deleteTemplateButton.Enabled = false;
-                saveTemplateButton.Enabled = false;
-                chooseTemplateButton.Enabled = false;
-                loadTemplateButton.Enabled = false;
-                uploadStopButton.Enabled = true;
+                findTextBox.Enabled = false;
+                replaceWithTextBox.Enabled = false;
+                replaceButton.Enabled = false;
+                startPublishButton.Enabled = false;
+                stopPublishButton.Enabled = true;
+                grabTaskBox.Enabled = false;
+                grabButton.Enabled = false;
+                skipThumbnailsCheck.Enabled = false;
+                checkAllGrabButton.Enabled = false;
+                uncheckAllGrabButton.Enabled = false;
+                moveSelectedButton.Enabled = false;
+                moveSelectedButton2.Enabled = false;
+                stopGrabButton.Enabled = true;
             }
         }
         #region 主动委托表格添加行与写入数据源

@@ -26,9 +26,9 @@ namespace VDianUpload
             string result = "";
             string file = Path.GetFileName(native);
             int num = 0;
-            // Runs up to delayUpDown.Value + 1 attempts, because the count starts at 0 and the
+            // Runs up to retryCountUpDown.Value + 1 attempts, because the count starts at 0 and the
             // bound is inclusive. For example, a value of 3 allows one first try and 3 retries.
-            while (num <= (int)delayUpDown.Value)
+            while (num <= (int)retryCountUpDown.Value)
             {
                 HttpWebRequest httpWebRequest = null;
                 WebResponse webResponse = null;
@@ -253,10 +253,10 @@ namespace VDianUpload
                         AppendLog(logBox, string.Format(StringTable.Strings.Get(22558), DateTime.Now.ToString(StringTable.Strings.Get(22600)), dataRow2[StringTable.Strings.Get(22620)]));
                         string text2 = dataRow2[StringTable.Strings.Get(22646)].ToString();
                         // When checked, every product's images are read from the folder in
-                        // fixedAccount instead of the folder column.
-                        if (debugModeCheck.Checked)
+                        // imageFolderTextBox instead of the folder column.
+                        if (unifyFolderCheck.Checked)
                         {
-                            text2 = fixedAccount.Text;
+                            text2 = imageFolderTextBox.Text;
                         }
                         string text3 = dataRow2[StringTable.Strings.Get(22664)].ToString();
 
@@ -317,7 +317,7 @@ namespace VDianUpload
                         {
                             // When checked, one product that cannot be published ends the whole
                             // run. When unchecked, the product is logged and skipped.
-                            if (autoPublishCheck.Checked)
+                            if (stopOnErrorCheck.Checked)
                             {
                                 AppendLog(logBox, string.Format(StringTable.Strings.Get(22986), DateTime.Now.ToString(StringTable.Strings.Get(23078)), dataRow2[StringTable.Strings.Get(23098)], num));
                                 this.stopRequested = true;
@@ -332,19 +332,19 @@ namespace VDianUpload
                             // is always reached with at least one entry present.
                             stringBuilder.Remove(stringBuilder.Length - 1, 1);
                             string strPrice = dataRow2[StringTable.Strings.Get(23236)].ToString();
-                            // When checked, the price column is overridden by the delayUpDown2
+                            // When checked, the price column is overridden by the priceUpDown
                             // value for every product.
-                            if (enableProxyCheck.Checked)
+                            if (unifyPriceCheck.Checked)
                             {
-                                strPrice = delayUpDown2.Value.ToString();
+                                strPrice = priceUpDown.Value.ToString();
                             }
 
                             string strDeliveryTemplate = dataRow2[StringTable.Strings.Get(23250)].ToString();
                             // When checked, the delivery template column is overridden by the
-                            // fixedPrice value.
-                            if (fixedPriceCheck.Checked)
+                            // deliveryTemplateUpDown value.
+                            if (unifyDeliveryTemplateCheck.Checked)
                             {
-                                strDeliveryTemplate = fixedPrice.Value.ToString();
+                                strDeliveryTemplate = deliveryTemplateUpDown.Value.ToString();
                             }
                             string text6 = "";
                             // These optional fields are added only when the column is not blank.
@@ -398,7 +398,7 @@ namespace VDianUpload
                             {
                                 // The same stop rule applies when the publish reply has no
                                 // confirmation.
-                                if (autoPublishCheck.Checked)
+                                if (stopOnErrorCheck.Checked)
                                 {
                                     AppendLog(logBox, string.Format(StringTable.Strings.Get(23662), DateTime.Now.ToString(StringTable.Strings.Get(23742)), dataRow2[StringTable.Strings.Get(23762)], num));
                                     this.stopRequested = true;
@@ -440,9 +440,9 @@ namespace VDianUpload
             {
                 return;
             }
-            if (resultGrid.Columns[e.ColumnIndex].Name == StringTable.Strings.Get(23988))
+            if (publishGrid.Columns[e.ColumnIndex].Name == StringTable.Strings.Get(23988))
             {
-                Network.HttpClientHelper.OpenUrl((string)resultGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                Network.HttpClientHelper.OpenUrl((string)publishGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             }
         }
     }
