@@ -36,7 +36,7 @@ namespace PRITAZA.Tests
             {
                 // The login service's address is hidden: point it at a server whose reply is a
                 // page, not the service's answer.
-                Ui.Set(form, "delimiter", server.Url + "utf8");
+                Ui.Set(form, "loginUrlFormat", server.Url + "utf8");
                 Assert.EndsWith("服务器繁忙操作失败", Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "grabButton"))));
             }
             Ui.Close(form);

@@ -60,7 +60,7 @@ namespace PRITAZA.Tests
             Form1 form = Ui.Open();
             Ui.Get<TextBox>(form, "accountTextBox").Text = "  ";
             Assert.Single(Ui.Answer(DialogResult.OK, () => Ui.Click(form, "addAccountButton")));
-            Assert.False(File.Exists(Ui.Get<string>(form, "outputPath")));
+            Assert.False(File.Exists(Ui.Get<string>(form, "accountFilePath")));
             Ui.Close(form);
         }
 
@@ -80,7 +80,7 @@ namespace PRITAZA.Tests
         public void CollectListAddsNumberedRowsTicksThemAndClears()
         {
             Form1 form = Ui.Open();
-            DataTable collected = Ui.Get<DataTable>(form, "resultTable");
+            DataTable collected = Ui.Get<DataTable>(form, "collectTable");
             Ui.Click(form, "addCollectRowButton");
             Ui.Click(form, "addCollectRowButton");
             Assert.Equal(new object[] { 1, 2 }, collected.Rows.Cast<DataRow>().Select(r => r["Num"]).ToArray());
@@ -115,7 +115,7 @@ namespace PRITAZA.Tests
         public void ReplacingWithAnEmptyFindTextLeavesTheListAlone()
         {
             Form1 form = Ui.Open();
-            DataTable publish = Ui.Get<DataTable>(form, "importTable");
+            DataTable publish = Ui.Get<DataTable>(form, "publishTable");
             publish.Rows.Add(1, "a", "b", "c", "d", "e", "f", "g");
             Ui.Get<TextBox>(form, "findTextBox").Text = "";
             Ui.Click(form, "replaceButton");

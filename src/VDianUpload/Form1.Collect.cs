@@ -37,15 +37,15 @@ namespace VDianUpload
                 shopName = accountTable.Rows[0][StringTable.Strings.DTEnPh8BYM(18692)].ToString();
             }
             Application.DoEvents();
-            // The five values fill placeholders 0 to 4 of the format held in delimiter.
-            // lastResponse is set on the UI thread before this thread starts.
+            // The five values fill placeholders 0 to 4 of the format held in loginUrlFormat.
+            // sellerNick is set on the UI thread before this thread starts.
             object[] reportArgs = new object[5];
-            reportArgs[0] = lastResponse;
+            reportArgs[0] = sellerNick;
             reportArgs[1] = HttpUtility.UrlEncode(ShareMethods.EncodeStr(shopId), Encoding.UTF8).Replace(StringTable.Strings.DTEnPh8BYM(18712), StringTable.Strings.DTEnPh8BYM(18718));
             reportArgs[2] = HttpUtility.UrlEncode(ShareMethods.EncodeStr(shopName), Encoding.UTF8).Replace(StringTable.Strings.DTEnPh8BYM(18728), StringTable.Strings.DTEnPh8BYM(18734));
             reportArgs[3] = macAddress;
             reportArgs[4] = StringTable.Strings.DTEnPh8BYM(18744);
-            string reportUrl = string.Format(delimiter, reportArgs);
+            string reportUrl = string.Format(loginUrlFormat, reportArgs);
             // Timeout is 5000 ms and the response is not used.
             ShareMethods.GetHttp(reportUrl, 5000, StringTable.Strings.DTEnPh8BYM(18750), false);
             string saveRoot = Application.StartupPath + StringTable.Strings.DTEnPh8BYM(18764);
@@ -117,25 +117,25 @@ namespace VDianUpload
                         if (ShareMethods.DownloadFile(imageUrl, localPath))
                         {
                             downloaded.Add(imageUrl);
-                            string imageEntry = string.Format(StringTable.Strings.DTEnPh8BYM(18926), fileName, defaultSource);
+                            string imageEntry = string.Format(StringTable.Strings.DTEnPh8BYM(18926), fileName, imageSeparator);
                             // The first image saved for the link adds a new row, even when an
                             // earlier download failed. Later images go into the last row of
-                            // resultTable, which relies on this link's row still being the last one.
+                            // collectTable, which relies on this link's row still being the last one.
                             if (downloaded.Count == 1)
                             {
                                 SetGridDataSource(collectGrid, null); //先退出编辑状态
-                                DataRowCollection rows = resultTable.Rows;
+                                DataRowCollection rows = collectTable.Rows;
                                 // The second value is a 1-based row number. It is taken from Count
                                 // before Add, so with 4 rows the new one gets 5.
-                                object[] values = new object[] { true, resultTable.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
+                                object[] values = new object[] { true, collectTable.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
                                 rows.Add(values);
-                                SetGridDataSource(collectGrid, resultTable);
+                                SetGridDataSource(collectGrid, collectTable);
                             }
                             else
                             {
                                 SetGridDataSource(collectGrid, null); //先退出编辑状态
-                                resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18942)] = resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18964)].ToString() + imageEntry;
-                                SetGridDataSource(collectGrid, resultTable);
+                                collectTable.Rows[collectTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18942)] = collectTable.Rows[collectTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(18964)].ToString() + imageEntry;
+                                SetGridDataSource(collectGrid, collectTable);
                             }
                         }
                         index++;
@@ -177,20 +177,20 @@ namespace VDianUpload
                             if (ShareMethods.DownloadFile(match.Groups[StringTable.Strings.DTEnPh8BYM(19168)].Value, localPath))
                             {
                                 downloaded.Add(match.Groups[StringTable.Strings.DTEnPh8BYM(19192)].Value);
-                                string imageEntry = string.Format(StringTable.Strings.DTEnPh8BYM(19216), fileName, defaultSource);
+                                string imageEntry = string.Format(StringTable.Strings.DTEnPh8BYM(19216), fileName, imageSeparator);
                                 if (downloaded.Count == 1)
                                 {
                                     SetGridDataSource(collectGrid, null); //先退出编辑状态
-                                    DataRowCollection rows = resultTable.Rows;
-                                    object[] values = new object[] { true, resultTable.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
+                                    DataRowCollection rows = collectTable.Rows;
+                                    object[] values = new object[] { true, collectTable.Rows.Count + 1, folder, imageEntry, page.Summary(), page.ImageUrl(), page.ImageAlt(), "", "" };
                                     rows.Add(values);
-                                    SetGridDataSource(collectGrid, resultTable);
+                                    SetGridDataSource(collectGrid, collectTable);
                                 }
                                 else
                                 {
                                     SetGridDataSource(collectGrid, null); //先退出编辑状态
-                                    resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19232)] = resultTable.Rows[resultTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19254)].ToString() + imageEntry;
-                                    SetGridDataSource(collectGrid, resultTable);
+                                    collectTable.Rows[collectTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19232)] = collectTable.Rows[collectTable.Rows.Count - 1][StringTable.Strings.DTEnPh8BYM(19254)].ToString() + imageEntry;
+                                    SetGridDataSource(collectGrid, collectTable);
                                 }
                             }
                             index++;
@@ -232,7 +232,7 @@ namespace VDianUpload
             }
             stopRequested = false;
             // categoryCombo needs a selection, because ToString() on a null SelectedValue throws.
-            lastResponse = categoryCombo.SelectedValue.ToString(); //获取卖家昵称
+            sellerNick = categoryCombo.SelectedValue.ToString(); //获取卖家昵称
             workerThread = new Thread(RunDownloadWorker);
             // As a background thread it does not keep the process alive when the form closes.
             workerThread.IsBackground = true;
@@ -267,9 +267,9 @@ namespace VDianUpload
                         StringBuilder fileNames = new StringBuilder("");
                         foreach (string file in openFileDialog.FileNames)
                         {
-                            // Each name is followed by defaultSource, and the cell is replaced,
+                            // Each name is followed by imageSeparator, and the cell is replaced,
                             // not appended to.
-                            fileNames.Append(file.Substring(file.LastIndexOf(StringTable.Strings.DTEnPh8BYM(19498)) + 1) + defaultSource);
+                            fileNames.Append(file.Substring(file.LastIndexOf(StringTable.Strings.DTEnPh8BYM(19498)) + 1) + imageSeparator);
                         }
                         collectGrid.Rows[e.RowIndex].Cells[3].Value = fileNames.ToString();
                     }
@@ -290,7 +290,7 @@ namespace VDianUpload
                 importPattern = Ini.IniReadValue(StringTable.Strings.DTEnPh8BYM(19530), StringTable.Strings.DTEnPh8BYM(19546)).Replace(@"\\", @"\"); //把正则中的@"\\"替换成@"\"
                 string content = ShareMethods.GetFileInfo(openFileDialog.FileName);
                 // Importing replaces the rows of any earlier import.
-                importTable.Clear();
+                publishTable.Clear();
                 int rowNumber = 0;
                 foreach (string block in Regex.Split(content, StringTable.Strings.DTEnPh8BYM(19582)))
                 {
@@ -301,7 +301,7 @@ namespace VDianUpload
                     Match match = Regex.Match(block, importPattern);
                     // Row numbers count only matching blocks, starting at 1. A named group that
                     // did not match gives an empty string.
-                    importTable.Rows.Add(++rowNumber, match.Groups[StringTable.Strings.DTEnPh8BYM(19590)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19606)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19626)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19650)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19664)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19684)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19700)].Value);
+                    publishTable.Rows.Add(++rowNumber, match.Groups[StringTable.Strings.DTEnPh8BYM(19590)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19606)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19626)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19650)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19664)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19684)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(19700)].Value);
                     // The row is added before this check, so an unregistered user keeps exactly
                     // failedCount rows. With 10, rows 1 to 10 stay.
                     if (!registered && rowNumber >= failedCount)
@@ -310,7 +310,7 @@ namespace VDianUpload
                         break;
                     }
                 }
-                publishGrid.DataSource = importTable;
+                publishGrid.DataSource = publishTable;
             }
         }
         //加载本地保存的路径
@@ -333,7 +333,7 @@ namespace VDianUpload
             {
                 return;
             }
-            foreach (DataRow row in importTable.Rows)
+            foreach (DataRow row in publishTable.Rows)
             {
                 row[StringTable.Strings.DTEnPh8BYM(19750)] = row[StringTable.Strings.DTEnPh8BYM(19776)].ToString().Replace(findTextBox.Text, replaceWithTextBox.Text);
             }
@@ -389,16 +389,16 @@ namespace VDianUpload
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(20148));
                 return;
             }
-            currentProductTitle = Ini.IniReadValue(StringTable.Strings.DTEnPh8BYM(20186), StringTable.Strings.DTEnPh8BYM(20202));
+            publishConfig = Ini.IniReadValue(StringTable.Strings.DTEnPh8BYM(20186), StringTable.Strings.DTEnPh8BYM(20202));
             // A timestamp in the name makes each run write its own file.
-            apiKey = Application.StartupPath + StringTable.Strings.DTEnPh8BYM(20228) + DateTime.Now.ToString(StringTable.Strings.DTEnPh8BYM(20234)) + ".xls"; //excel版本要2003以上生成的xls才兼容
+            logFileName = Application.StartupPath + StringTable.Strings.DTEnPh8BYM(20228) + DateTime.Now.ToString(StringTable.Strings.DTEnPh8BYM(20234)) + ".xls"; //excel版本要2003以上生成的xls才兼容
             stopRequested = false;
             // Values are read on the UI thread and saved to the ini file before the worker starts.
-            delaySeconds = (double)priceUpDown.Value; //把定时提交时间转换为数字
-            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(20278), StringTable.Strings.DTEnPh8BYM(20294), delaySeconds.ToString());
-            retryCount = (int)deliveryTemplateUpDown.Value;
-            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(20316), StringTable.Strings.DTEnPh8BYM(20332), retryCount.ToString());
-            logFilePath = imageFolderTextBox.Text; //把本地存储路径传到线程里去
+            price = (double)priceUpDown.Value; //把价格转换为数字
+            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(20278), StringTable.Strings.DTEnPh8BYM(20294), price.ToString());
+            deliveryTemplate = (int)deliveryTemplateUpDown.Value;
+            Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(20316), StringTable.Strings.DTEnPh8BYM(20332), deliveryTemplate.ToString());
+            imageFolder = imageFolderTextBox.Text; //把本地存储路径传到线程里去
             workerThread = new Thread(RunUpload);
             workerThread.IsBackground = true;
             workerThread.Start();

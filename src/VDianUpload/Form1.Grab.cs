@@ -42,17 +42,17 @@ namespace VDianUpload
             string str_weidian_pass = rowFinds[0]["微店密码"].ToString();
             string str_user_udid = rowFinds[0]["user_udid"].ToString();
 
-            deleteLogFormat = string.Format(@"{0}\YanZhengXinXi", Application.StartupPath);
-            if (!Directory.Exists(deleteLogFormat))
+            thumbnailFolder = string.Format(@"{0}\YanZhengXinXi", Application.StartupPath);
+            if (!Directory.Exists(thumbnailFolder))
             {
-                Directory.CreateDirectory(deleteLogFormat);
+                Directory.CreateDirectory(thumbnailFolder);
             }
 
             string strMac = ShareMethods.GetNetMacAddress().Replace("-", "");
 
-            string url = delimiter;
+            string url = loginUrlFormat;
 
-            // Arguments fill delimiter as {0} udid, {1} encoded account, {2} encoded password, {3}
+            // Arguments fill loginUrlFormat as {0} udid, {1} encoded account, {2} encoded password, {3}
             // MAC without dashes and {4} empty. Any '+' left after URL encoding is rewritten as
             // %2b so the server does not read it as a space.
             string request_url = string.Format(url, str_user_udid, HttpUtility.UrlEncode(ShareMethods.EncodeStrAccount(str_weidian_User), Encoding.UTF8).Replace("+", "%2b"), HttpUtility.UrlEncode(ShareMethods.EncodeStrAccount(str_weidian_pass), Encoding.UTF8).Replace("+", "%2b"), strMac, "");
@@ -73,7 +73,7 @@ namespace VDianUpload
             }
 
             // The checks run in this order and the first match wins, so a reply matching an error
-            // pattern is rejected even if it also matches resultPattern2.
+            // pattern is rejected even if it also matches loginSuccessPattern.
             if (str_query == "")
             {
                 MessageBox.Show(string.Format("请求日期:{0}\r\n账号:{1} 服务器繁忙操作失败", DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss"), str_weidian_User));
@@ -94,16 +94,16 @@ namespace VDianUpload
                 MessageBox.Show(string.Format("请求日期:{0}\r\n账号:{1} 宝贝上传验证码丢失失败", DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss"), str_weidian_User));
                 return;
             }
-            else if (!Regex.IsMatch(str_query, resultPattern2))
+            else if (!Regex.IsMatch(str_query, loginSuccessPattern))
             {
-                MessageBox.Show(string.Format("请求日期:{0}\r\n账号:{1} 请求失败\r\n\r\n{2}", DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss"), str_weidian_User, Regex.Match(str_query, detailPattern).Groups["ErrMsg"].Value));
+                MessageBox.Show(string.Format("请求日期:{0}\r\n账号:{1} 请求失败\r\n\r\n{2}", DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss"), str_weidian_User, Regex.Match(str_query, errorMessagePattern).Groups["ErrMsg"].Value));
                 return;
             }
 
             // The yz group later fills {yzurl} and the yzurl group fills {yzparm}; keep this
             // pairing when building request URLs.
-            string my_yz = Regex.Match(str_query, resultPattern2).Groups["yz"].Value;
-            string str_post_yzurl = Regex.Match(str_query, resultPattern2).Groups["yzurl"].Value;
+            string my_yz = Regex.Match(str_query, loginSuccessPattern).Groups["yz"].Value;
+            string str_post_yzurl = Regex.Match(str_query, loginSuccessPattern).Groups["yzurl"].Value;
 
             grabGrid.Rows.Clear();
 
@@ -128,7 +128,7 @@ namespace VDianUpload
                 // stopRequested change between requests.
                 Application.DoEvents();
                 // startpage is zero-based: the first request asks for page 0, the next for page 1.
-                string str_Each = logFormat.Replace("{yzparm}", str_post_yzurl).Replace("{yzurl}", my_yz).Replace("{startpage}", (count).ToString());
+                string str_Each = listUrlFormat.Replace("{yzparm}", str_post_yzurl).Replace("{yzurl}", my_yz).Replace("{startpage}", (count).ToString());
 
                 string str_each_data = ShareMethods.GetHttp(str_Each, 5000, "", true);
 
@@ -172,7 +172,7 @@ namespace VDianUpload
 
                     // Thumbnails are cached as <ProductId>.jpg in YanZhengXinXi, and an existing
                     // file is reused without downloading again.
-                    string file_name = string.Format(@"{0}\{1}", deleteLogFormat, m_refile);
+                    string file_name = string.Format(@"{0}\{1}", thumbnailFolder, m_refile);
 
                     // Stays null when thumbnails are off or the download or load fails; the row is
                     // still added, just without an image.
@@ -293,7 +293,7 @@ namespace VDianUpload
 
             string strMac = ShareMethods.GetNetMacAddress().Replace("-", "");
 
-            string url = delimiter;
+            string url = loginUrlFormat;
 
             string request_url = string.Format(url, str_user_udid, HttpUtility.UrlEncode(ShareMethods.EncodeStrAccount(str_weidian_User), Encoding.UTF8).Replace("+", "%2b"), HttpUtility.UrlEncode(ShareMethods.EncodeStrAccount(str_weidian_pass), Encoding.UTF8).Replace("+", "%2b"), strMac, "");
 
@@ -331,14 +331,14 @@ namespace VDianUpload
                 MessageBox.Show(string.Format("请求日期:{0}\r\n账号:{1} 宝贝上传验证码丢失失败", DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss"), str_weidian_User));
                 return;
             }
-            else if (!Regex.IsMatch(str_query, resultPattern2))
+            else if (!Regex.IsMatch(str_query, loginSuccessPattern))
             {
-                MessageBox.Show(string.Format("请求日期:{0}\r\n账号:{1} 请求失败\r\n\r\n{2}", DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss"), str_weidian_User, Regex.Match(str_query, detailPattern).Groups["ErrMsg"].Value));
+                MessageBox.Show(string.Format("请求日期:{0}\r\n账号:{1} 请求失败\r\n\r\n{2}", DateTime.Now.ToString("yyyy年MM月dd日 HH:mm:ss"), str_weidian_User, Regex.Match(str_query, errorMessagePattern).Groups["ErrMsg"].Value));
                 return;
             }
 
-            string my_yz = Regex.Match(str_query, resultPattern2).Groups["yz"].Value;
-            string str_post_yzurl = Regex.Match(str_query, resultPattern2).Groups["yzurl"].Value;
+            string my_yz = Regex.Match(str_query, loginSuccessPattern).Groups["yz"].Value;
+            string str_post_yzurl = Regex.Match(str_query, loginSuccessPattern).Groups["yzurl"].Value;
 
             stopRequested = false;
 
@@ -358,7 +358,7 @@ namespace VDianUpload
             // is never empty. Example: ids 101 and 102 give "101,102".
             sb.Remove(sb.Length - 1, 1);
 
-            string PostUrl = brandName.Replace("{yzparm}", str_post_yzurl).Replace("{yzurl}", my_yz).Replace("{code}", sb.ToString());
+            string PostUrl = moveUrlFormat.Replace("{yzparm}", str_post_yzurl).Replace("{yzurl}", my_yz).Replace("{code}", sb.ToString());
 
             // The first attempt waits up to 30 s; retries wait up to 60 s each, 500 ms apart.
             string PostProductIdStr = ShareMethods.GetHttp(PostUrl, 30000, "", true);
@@ -375,8 +375,8 @@ namespace VDianUpload
                 PostProductIdStr = ShareMethods.GetHttp(PostUrl, 60000, "", true);
             }
 
-            // Success is judged only by the reply containing defaultCategory.
-            if (PostProductIdStr.Contains(defaultCategory))
+            // Success is judged only by the reply containing moveSuccessText.
+            if (PostProductIdStr.Contains(moveSuccessText))
             {
                 int count1 = lstRows.Count;
                 // Removes the rows from the saved list rather than while walking grabGrid.Rows,

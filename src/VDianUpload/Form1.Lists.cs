@@ -16,13 +16,13 @@ namespace VDianUpload
         private void LoadRecords()
         {
             this.accountTable.Clear();
-            string fileInfo = ShareMethods.GetFileInfo(this.outputPath);
+            string fileInfo = ShareMethods.GetFileInfo(this.accountFilePath);
             int num = 0;
             foreach (string str2 in Regex.Split(fileInfo, StringTable.Strings.DTEnPh8BYM(0x4264)))
             {
-                if (Regex.IsMatch(str2, this.recordPattern))
+                if (Regex.IsMatch(str2, this.accountPattern))
                 {
-                    Match match = Regex.Match(str2, this.recordPattern);
+                    Match match = Regex.Match(str2, this.accountPattern);
                     // Each row starts unchecked, and its number is counted from 1 over the
                     // matching lines only, so lines that do not match leave no gaps.
                     this.accountTable.Rows.Add(new object[] { false, ++num, match.Groups[StringTable.Strings.DTEnPh8BYM(0x426C)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x427E)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x4292)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x42A6)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x42C0)].Value });
@@ -55,13 +55,13 @@ namespace VDianUpload
             StringBuilder builder = new StringBuilder("");
             foreach (DataRow row in this.accountTable.Rows)
             {
-                builder.Append(string.Format(this.rowFormat, new object[] {
+                builder.Append(string.Format(this.accountLineFormat, new object[] {
                     row[StringTable.Strings.DTEnPh8BYM(0x4316)], row[StringTable.Strings.DTEnPh8BYM(0x4328)], row[StringTable.Strings.DTEnPh8BYM(0x433E)], row[StringTable.Strings.DTEnPh8BYM(0x4352)], row[StringTable.Strings.DTEnPh8BYM(0x436E)]
                  }));
             }
             // Passing false replaces the file with the current table contents instead of appending
             // to it.
-            ShareMethods.SaveFile(this.outputPath, builder.ToString(), false);
+            ShareMethods.SaveFile(this.accountFilePath, builder.ToString(), false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -100,8 +100,8 @@ namespace VDianUpload
                 // Only this one line is appended to the file. LoadRecords then rereads the whole
                 // file so the grid matches what is on disk, and the unregistered limit applies
                 // again on that reload.
-                string s = string.Format(this.rowFormat, new object[] { this.categoryCombo.Text, this.accountTextBox.Text, this.passwordBox.Text, this.categoryCombo.SelectedValue, "" });
-                ShareMethods.SaveFile(this.outputPath, s, true);
+                string s = string.Format(this.accountLineFormat, new object[] { this.categoryCombo.Text, this.accountTextBox.Text, this.passwordBox.Text, this.categoryCombo.SelectedValue, "" });
+                ShareMethods.SaveFile(this.accountFilePath, s, true);
                 this.LoadRecords();
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x439C));
             }
@@ -196,7 +196,7 @@ namespace VDianUpload
                 this.importPattern = Ini.IniReadValue(StringTable.Strings.DTEnPh8BYM(0x44A4), StringTable.Strings.DTEnPh8BYM(0x44B4)).Replace(StringTable.Strings.DTEnPh8BYM(0x44CA), StringTable.Strings.DTEnPh8BYM(0x44D2));
                 string fileInfo = ShareMethods.GetFileInfo(this.openFileDialog.FileName);
                 // The selection table is emptied even if no line in the file matches.
-                this.resultTable.Clear();
+                this.collectTable.Clear();
                 int num = 0;
                 foreach (string str2 in Regex.Split(fileInfo, StringTable.Strings.DTEnPh8BYM(0x44D8)))
                 {
@@ -205,7 +205,7 @@ namespace VDianUpload
                         Match match = Regex.Match(str2, this.importPattern);
                         // Imported rows start checked, so they are all selected for transfer or
                         // export by default.
-                        this.resultTable.Rows.Add(new object[] {
+                        this.collectTable.Rows.Add(new object[] {
                             true, ++num, match.Groups[StringTable.Strings.DTEnPh8BYM(0x44E0)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x44F0)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x4504)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x451C)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x452A)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x453E)].Value, match.Groups[StringTable.Strings.DTEnPh8BYM(0x454E)].Value
                          });
                         // For unregistered copies the import stops once num reaches failedCount,
@@ -219,7 +219,7 @@ namespace VDianUpload
                         }
                     }
                 }
-                this.publishGrid.DataSource = this.importTable;
+                this.publishGrid.DataSource = this.publishTable;
             }
         }
 
@@ -228,33 +228,33 @@ namespace VDianUpload
         {
             // The new row takes the next number after the current count, and its name field uses
             // that same number.
-            int num = this.resultTable.Rows.Count + 1;
-            this.resultTable.Rows.Add(new object[] { true, num, Application.StartupPath, string.Format(StringTable.Strings.DTEnPh8BYM(0x4580), this.defaultSource), string.Format(StringTable.Strings.DTEnPh8BYM(0x45A0), num), StringTable.Strings.DTEnPh8BYM(0x45B0), StringTable.Strings.DTEnPh8BYM(0x45BC), "", "" });
+            int num = this.collectTable.Rows.Count + 1;
+            this.collectTable.Rows.Add(new object[] { true, num, Application.StartupPath, string.Format(StringTable.Strings.DTEnPh8BYM(0x4580), this.imageSeparator), string.Format(StringTable.Strings.DTEnPh8BYM(0x45A0), num), StringTable.Strings.DTEnPh8BYM(0x45B0), StringTable.Strings.DTEnPh8BYM(0x45BC), "", "" });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ClearImport(object sender, EventArgs e)
         {
             // Clear removes the rows but keeps the columns, so the grid's layout is unchanged.
-            this.resultTable.Clear();
+            this.collectTable.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PrintImport(object sender, EventArgs e)
         {
-            this.CkAllCheck(this.resultTable);
+            this.CkAllCheck(this.collectTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportImport(object sender, EventArgs e)
         {
-            this.UncheckAllRows(this.resultTable);
+            this.UncheckAllRows(this.collectTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeleteImportRows(object sender, EventArgs e)
         {
-            DataRow[] rowArray = this.resultTable.Select(StringTable.Strings.DTEnPh8BYM(0x45C2));
+            DataRow[] rowArray = this.collectTable.Select(StringTable.Strings.DTEnPh8BYM(0x45C2));
             if (rowArray.Length <= 0)
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x45DE));
@@ -265,14 +265,14 @@ namespace VDianUpload
                 {
                     foreach (DataRow row in rowArray)
                     {
-                        this.resultTable.Rows.Remove(row);
+                        this.collectTable.Rows.Remove(row);
                     }
                     // These rows are not backed by a file, so they are renumbered in place from 1.
                     // Deleting row 2 of rows 1 to 4 leaves 1, 2, 3, which keeps Count + 1 in
                     // AddImportRow next in sequence.
-                    for (int num = 1; num <= this.resultTable.Rows.Count; num++)
+                    for (int num = 1; num <= this.collectTable.Rows.Count; num++)
                     {
-                        this.resultTable.Rows[num - 1][StringTable.Strings.DTEnPh8BYM(0x45F6)] = num;
+                        this.collectTable.Rows[num - 1][StringTable.Strings.DTEnPh8BYM(0x45F6)] = num;
                     }
                 }
                 catch (Exception exception)
@@ -287,7 +287,7 @@ namespace VDianUpload
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TransferToResult(object sender, EventArgs e)
         {
-            DataRow[] rowArray = this.resultTable.Select(StringTable.Strings.DTEnPh8BYM(0x462A));
+            DataRow[] rowArray = this.collectTable.Select(StringTable.Strings.DTEnPh8BYM(0x462A));
             if (rowArray.Length <= 0)
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x4646));
@@ -301,12 +301,12 @@ namespace VDianUpload
                     // present and 2 selected, the new rows get 4 and 5.
                     if (this.replaceRadio.Checked)
                     {
-                        this.importTable.Clear();
+                        this.publishTable.Clear();
                     }
-                    int count = this.importTable.Rows.Count;
+                    int count = this.publishTable.Rows.Count;
                     foreach (DataRow row in rowArray)
                     {
-                        DataRow row2 = this.importTable.NewRow();
+                        DataRow row2 = this.publishTable.NewRow();
                         row2[StringTable.Strings.DTEnPh8BYM(0x4666)] = ++count;
                         row2[StringTable.Strings.DTEnPh8BYM(0x466E)] = row[StringTable.Strings.DTEnPh8BYM(0x4680)].ToString();
                         row2[StringTable.Strings.DTEnPh8BYM(0x4692)] = row[StringTable.Strings.DTEnPh8BYM(0x46A8)].ToString();
@@ -315,7 +315,7 @@ namespace VDianUpload
                         row2[StringTable.Strings.DTEnPh8BYM(0x470E)] = row[StringTable.Strings.DTEnPh8BYM(0x4724)].ToString();
                         row2[StringTable.Strings.DTEnPh8BYM(0x473A)] = row[StringTable.Strings.DTEnPh8BYM(0x474C)].ToString();
                         row2[StringTable.Strings.DTEnPh8BYM(0x475E)] = row[StringTable.Strings.DTEnPh8BYM(0x4774)].ToString();
-                        this.importTable.Rows.Add(row2);
+                        this.publishTable.Rows.Add(row2);
                     }
                 }
                 catch (Exception exception)
@@ -331,7 +331,7 @@ namespace VDianUpload
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportSelectedRows(object sender, EventArgs e)
         {
-            DataRow[] rowArray = this.resultTable.Select(StringTable.Strings.DTEnPh8BYM(0x47B2));
+            DataRow[] rowArray = this.collectTable.Select(StringTable.Strings.DTEnPh8BYM(0x47B2));
             if (rowArray.Length <= 0)
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x47CE));
@@ -346,7 +346,7 @@ namespace VDianUpload
                     StringBuilder builder = new StringBuilder("");
                     foreach (DataRow row in rowArray)
                     {
-                        builder.AppendFormat(this.exportFormat, new object[] { row[StringTable.Strings.DTEnPh8BYM(0x4844)], row[StringTable.Strings.DTEnPh8BYM(0x485E)], row[StringTable.Strings.DTEnPh8BYM(0x486C)], row[StringTable.Strings.DTEnPh8BYM(0x4882)], row[StringTable.Strings.DTEnPh8BYM(0x4894)], row[StringTable.Strings.DTEnPh8BYM(0x48AA)], row[StringTable.Strings.DTEnPh8BYM(0x48BC)] });
+                        builder.AppendFormat(this.exportLineFormat, new object[] { row[StringTable.Strings.DTEnPh8BYM(0x4844)], row[StringTable.Strings.DTEnPh8BYM(0x485E)], row[StringTable.Strings.DTEnPh8BYM(0x486C)], row[StringTable.Strings.DTEnPh8BYM(0x4882)], row[StringTable.Strings.DTEnPh8BYM(0x4894)], row[StringTable.Strings.DTEnPh8BYM(0x48AA)], row[StringTable.Strings.DTEnPh8BYM(0x48BC)] });
                     }
                     // Passing false overwrites the chosen file. Only the rows that are checked are
                     // written.

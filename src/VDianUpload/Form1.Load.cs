@@ -68,16 +68,16 @@ namespace VDianUpload
                 // Everything from the marker onward is removed.
                 this.Text = this.Text.Substring(0, this.Text.IndexOf("---"));
             }
-            // LoadSites reads this path and fills productsTable, so both must be set before it
+            // LoadSites reads this path and fills categoryTable, so both must be set before it
             // runs.
-            sessionCookie = Application.StartupPath + "//Category.txt";
-            productsTable = new DataTable();
-            productsTable.Columns.Add("id");
-            productsTable.Columns.Add("name");
+            categoryFilePath = Application.StartupPath + "//Category.txt";
+            categoryTable = new DataTable();
+            categoryTable.Columns.Add("id");
+            categoryTable.Columns.Add("name");
             LoadSites();
-            shopId = Application.StartupPath + "//Temp.box";
-            shopUrl = ShareMethods.GetFileInfo(shopId);
-            outputPath = Application.StartupPath + "//RemoteFormat.txt";
+            localInfoPath = Application.StartupPath + "//Temp.box";
+            localInfo = ShareMethods.GetFileInfo(localInfoPath);
+            accountFilePath = Application.StartupPath + "//RemoteFormat.txt";
             accountTable = new DataTable();
             accountTable.Columns.Add("Checked", typeof(Boolean));
             accountTable.Columns.Add("Num", typeof(Int32));
@@ -89,29 +89,29 @@ namespace VDianUpload
             LoadRecords();
             accountGrid.DataSource = accountTable;
             // The grid shows only designer columns, so their DataPropertyName must match the
-            // column names of resultTable.
+            // column names of collectTable.
             collectGrid.AutoGenerateColumns = false;
-            resultTable = new DataTable();
-            resultTable.Columns.Add("Checked", typeof(Boolean));
-            resultTable.Columns.Add("Num", typeof(Int32));
-            resultTable.Columns.Add("cateId");
-            resultTable.Columns.Add("cateName");
-            resultTable.Columns.Add("shopName");
-            resultTable.Columns.Add("sellerUserId");
-            resultTable.Columns.Add("cookie");
-            resultTable.Columns.Add("token");
-            resultTable.Columns.Add("remark");
-            collectGrid.DataSource = resultTable;
-            importTable = new DataTable();
-            importTable.Columns.Add("Num", typeof(Int32));
-            importTable.Columns.Add("name");
-            importTable.Columns.Add("prefixTitle");
-            importTable.Columns.Add("suffixTitle");
-            importTable.Columns.Add("keyWord");
-            importTable.Columns.Add("beginPrice");
-            importTable.Columns.Add("endPrice");
-            importTable.Columns.Add("shopName");
-            publishGrid.DataSource = importTable;
+            collectTable = new DataTable();
+            collectTable.Columns.Add("Checked", typeof(Boolean));
+            collectTable.Columns.Add("Num", typeof(Int32));
+            collectTable.Columns.Add("cateId");
+            collectTable.Columns.Add("cateName");
+            collectTable.Columns.Add("shopName");
+            collectTable.Columns.Add("sellerUserId");
+            collectTable.Columns.Add("cookie");
+            collectTable.Columns.Add("token");
+            collectTable.Columns.Add("remark");
+            collectGrid.DataSource = collectTable;
+            publishTable = new DataTable();
+            publishTable.Columns.Add("Num", typeof(Int32));
+            publishTable.Columns.Add("name");
+            publishTable.Columns.Add("prefixTitle");
+            publishTable.Columns.Add("suffixTitle");
+            publishTable.Columns.Add("keyWord");
+            publishTable.Columns.Add("beginPrice");
+            publishTable.Columns.Add("endPrice");
+            publishTable.Columns.Add("shopName");
+            publishGrid.DataSource = publishTable;
 
             try
             {
@@ -130,7 +130,7 @@ namespace VDianUpload
             imageFolderTextBox.Text = Ini.IniReadValue("1", "PrefixTitle1");
             findTextBox.Text = Ini.IniReadValue("1", "SuffixTitle1");
             replaceWithTextBox.Text = Ini.IniReadValue("1", "ckPic");
-            defaultSource = Ini.IniReadValue("1", "ckReplacePic");
+            imageSeparator = Ini.IniReadValue("1", "ckReplacePic");
             // The handler is added on every load. It returns true only when there are no SSL
             // policy errors.
             System.Net.ServicePointManager.ServerCertificateValidationCallback += new System.Net.Security.RemoteCertificateValidationCallback(AcceptAnyCertificate);
@@ -149,10 +149,10 @@ namespace VDianUpload
             }
         }
         private void LoadPageSettings() {
-            // An empty response falls back to csrfToken. Any exception from the request or from
+            // An empty response falls back to defaultNoticeHtml. Any exception from the request or from
             // int.Parse below is not caught here and leaves OnFormLoad.
-            string htmlStr1 = Network.HttpClientHelper.Request(proxyPassword, 10000, "GBK", true);
-            if (htmlStr1 == "") { htmlStr1 = csrfToken; }
+            string htmlStr1 = Network.HttpClientHelper.Request(noticePageUrl, 10000, "GBK", true);
+            if (htmlStr1 == "") { htmlStr1 = defaultNoticeHtml; }
             noticeBrowser.DocumentText = htmlStr1;
             // Each value is parsed only when its marker is present. If a value is missing, the
             // field keeps its current value.
@@ -164,11 +164,11 @@ namespace VDianUpload
                 failedCount = int.Parse(Regex.Match(htmlStr1, "上传驿站默认时间间隔(?<UploadTimerInterval>\\d+)").Groups["UploadTimerInterval"].Value);
             }
             if (Regex.IsMatch(htmlStr1, "###LoopHttpRequest###")) {
-                maxParts = int.Parse(Regex.Match(htmlStr1, "重复发起HTTP请求次数(?<LoopHttpRequest>\\d+)").Groups["LoopHttpRequest"].Value);
+                maxPictures = int.Parse(Regex.Match(htmlStr1, "重复发起HTTP请求次数(?<LoopHttpRequest>\\d+)").Groups["LoopHttpRequest"].Value);
             }
         }
         /// <summary>
-        /// The table must have a "Checked" column, as accountTable and resultTable do.
+        /// The table must have a "Checked" column, as accountTable and collectTable do.
         /// </summary>
         private void CkAllCheck(DataTable dt) {
             foreach (DataRow dr in dt.Rows) {
@@ -378,24 +378,24 @@ namespace VDianUpload
         private void LoadSites()
         {
 
-            string cateTxt = ShareMethods.GetFileInfo(sessionCookie);
-            // Lines that do not match proxyUserName are skipped. Matches are listed as
+            string cateTxt = ShareMethods.GetFileInfo(categoryFilePath);
+            // Lines that do not match categoryPattern are skipped. Matches are listed as
             // "name→info", keyed by id.
             string[] strs = Regex.Split(cateTxt, Environment.NewLine);
             for (int i = 0; i < strs.Length; i++)
             {
                 string s = strs[i];
-                if (Regex.IsMatch(s, proxyUserName))
+                if (Regex.IsMatch(s, categoryPattern))
                 {
-                    productsTable.Rows.Add(Regex.Match(s, proxyUserName).Groups["id"].Value, string.Format("{0}→{1}", Regex.Match(s, proxyUserName).Groups["name"].Value, Regex.Match(s, proxyUserName).Groups["info"].Value));
+                    categoryTable.Rows.Add(Regex.Match(s, categoryPattern).Groups["id"].Value, string.Format("{0}→{1}", Regex.Match(s, categoryPattern).Groups["name"].Value, Regex.Match(s, categoryPattern).Groups["info"].Value));
                 }
             }
             categoryCombo.DisplayMember = "name";
             categoryCombo.ValueMember = "id";
-            categoryCombo.DataSource = productsTable;
+            categoryCombo.DataSource = categoryTable;
             // This selects the third row from the end, for example index 7 of 10. With two rows or
             // fewer it clears the selection.
-            categoryCombo.SelectedIndex = Math.Max(productsTable.Rows.Count - 3, -1);
+            categoryCombo.SelectedIndex = Math.Max(categoryTable.Rows.Count - 3, -1);
 
         }
     }

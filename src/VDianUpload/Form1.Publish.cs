@@ -38,7 +38,7 @@ namespace VDianUpload
                     fileStream = new FileStream(native, FileMode.Open, FileAccess.Read);
                     string text = StringTable.Strings.Get(20408);
                     byte[] bytes = Encoding.ASCII.GetBytes(StringTable.Strings.Get(20488) + text + StringTable.Strings.Get(20500));
-                    httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(csvPath));
+                    httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(uploadUrl));
                     httpWebRequest.AllowAutoRedirect = false;
                     httpWebRequest.Method = StringTable.Strings.Get(20508);
                     httpWebRequest.Accept = StringTable.Strings.Get(20520);
@@ -56,7 +56,7 @@ namespace VDianUpload
                     stringBuilder.AppendFormat(StringTable.Strings.Get(20822), text);
                     stringBuilder.AppendFormat(StringTable.Strings.Get(20840), StringTable.Strings.Get(20932));
                     stringBuilder.Append(StringTable.Strings.Get(20952));
-                    stringBuilder.AppendFormat(StringTable.Strings.Get(20960), StringTable.Strings.Get(20974) + imagePattern);
+                    stringBuilder.AppendFormat(StringTable.Strings.Get(20960), StringTable.Strings.Get(20974) + appKey);
                     stringBuilder.AppendFormat(StringTable.Strings.Get(21002), text);
                     stringBuilder.AppendFormat(StringTable.Strings.Get(21020), StringTable.Strings.Get(21112));
                     stringBuilder.Append(StringTable.Strings.Get(21126));
@@ -104,9 +104,9 @@ namespace VDianUpload
                     // result stays empty and the attempt counts as failed.
                     string text2 = webResponse.Headers[StringTable.Strings.Get(21446)];
                     text2 = HttpUtility.UrlDecode(text2, Encoding.UTF8).Replace(StringTable.Strings.Get(21466), StringTable.Strings.Get(21474));
-                    if (Regex.IsMatch(text2, resultPattern))
+                    if (Regex.IsMatch(text2, uploadResultPattern))
                     {
-                        result = Regex.Match(text2, resultPattern).Groups[StringTable.Strings.Get(21480)].Value;
+                        result = Regex.Match(text2, uploadResultPattern).Groups[StringTable.Strings.Get(21480)].Value;
                     }
                 }
                 catch (Exception ex)
@@ -183,7 +183,7 @@ namespace VDianUpload
                     return;
                 }
                 int num = 0;
-                string str2 = string.Format(delimiter, new object[]
+                string str2 = string.Format(loginUrlFormat, new object[]
                 {
                     dataRow[StringTable.Strings.Get(21704)],
                     HttpUtility.UrlEncode(ShareMethods.EncodeStrAccount(dataRow[StringTable.Strings.Get(21732)].ToString()), Encoding.UTF8).Replace(StringTable.Strings.Get(21754), StringTable.Strings.Get(21760)),
@@ -223,19 +223,19 @@ namespace VDianUpload
                 {
                     AppendLog(logBox, string.Format(StringTable.Strings.Get(22178), DateTime.Now.ToString(StringTable.Strings.Get(22234)), dataRow[StringTable.Strings.Get(22254)]));
                 }
-                else if (!Regex.IsMatch(text, resultPattern2))
+                else if (!Regex.IsMatch(text, loginSuccessPattern))
                 {
-                    AppendLog(logBox, string.Format(StringTable.Strings.Get(22276), DateTime.Now.ToString(StringTable.Strings.Get(22322)), dataRow[StringTable.Strings.Get(22342)], Regex.Match(text, detailPattern).Groups[StringTable.Strings.Get(22364)].Value));
+                    AppendLog(logBox, string.Format(StringTable.Strings.Get(22276), DateTime.Now.ToString(StringTable.Strings.Get(22322)), dataRow[StringTable.Strings.Get(22342)], Regex.Match(text, errorMessagePattern).Groups[StringTable.Strings.Get(22364)].Value));
                 }
                 else
                 {
                     AppendLog(logBox, string.Format(StringTable.Strings.Get(22386), DateTime.Now.ToString(StringTable.Strings.Get(22422)), dataRow[StringTable.Strings.Get(22442)]));
                     // These two values from the login reply identify the session for every upload
                     // and publish request under this account.
-                    string intellectual = Regex.Match(text, resultPattern2).Groups[StringTable.Strings.Get(22464)].Value;
-                    string value = Regex.Match(text, resultPattern2).Groups[StringTable.Strings.Get(22478)].Value;
+                    string intellectual = Regex.Match(text, loginSuccessPattern).Groups[StringTable.Strings.Get(22464)].Value;
+                    string value = Regex.Match(text, loginSuccessPattern).Groups[StringTable.Strings.Get(22478)].Value;
                     int num2 = 0;
-                    foreach (DataRow dataRow2 in importTable.Rows)
+                    foreach (DataRow dataRow2 in publishTable.Rows)
                     {
                         if (stopRequested)
                         {
@@ -264,7 +264,7 @@ namespace VDianUpload
                         StringBuilder stringBuilder = new StringBuilder("");
                         int num4 = 0;
                         //使用正则表达式+的方法分割字符串
-                        string[] array = Regex.Split(text3, defaultSource.Replace(StringTable.Strings.Get(22686), StringTable.Strings.Get(22692)));
+                        string[] array = Regex.Split(text3, imageSeparator.Replace(StringTable.Strings.Get(22686), StringTable.Strings.Get(22692)));
                         for (int i = 0; i < array.Length; i++)
                         {
                             string text4 = array[i];
@@ -274,9 +274,9 @@ namespace VDianUpload
                             }
                             // num4 counts only images that uploaded, so the limit is measured
                             // against successes.
-                            if (num4 >= maxParts)
+                            if (num4 >= maxPictures)
                             {
-                                AppendLog(logBox, string.Format(StringTable.Strings.Get(22700), DateTime.Now.ToString(StringTable.Strings.Get(22790)), dataRow2[StringTable.Strings.Get(22810)], maxParts));
+                                AppendLog(logBox, string.Format(StringTable.Strings.Get(22700), DateTime.Now.ToString(StringTable.Strings.Get(22790)), dataRow2[StringTable.Strings.Get(22810)], maxPictures));
                                 break;
                             }
                             // An empty or blank segment ends the image list. This covers a
@@ -371,7 +371,7 @@ namespace VDianUpload
                                 text7
                             }) + StringTable.Strings.Get(23468);
                             //提交的UTF8数据
-                            string httpdatpost = string.Format(cookieFile, HttpUtility.UrlEncode(s, Encoding.UTF8), imagePattern);
+                            string httpdatpost = string.Format(publishUrlFormat, HttpUtility.UrlEncode(s, Encoding.UTF8), appKey);
                             string http = ShareMethods.GetHttp(httpdatpost, 5000, StringTable.Strings.Get(23474), true);
                             num2++;
                             if (Regex.IsMatch(http, confirmPattern))
