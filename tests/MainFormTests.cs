@@ -127,7 +127,7 @@ namespace PRITAZA.Tests
         public void DoubleClickOnThePublishGridHeaderOpensNothing()
         {
             Form1 form = Ui.Open();
-            Ui.Call(form, "OnResultCellClick", null, new DataGridViewCellEventArgs(0, -1));
+            Ui.Call(form, "PublishGrid_CellDoubleClick", null, new DataGridViewCellEventArgs(0, -1));
             Ui.Close(form);
         }
 
@@ -148,7 +148,7 @@ namespace PRITAZA.Tests
         {
             Form1 form = Ui.Open();
             string file = Path.GetTempFileName();
-            Assert.Equal("", Ui.Call(form, "RequestCode", file, "", "", ""));
+            Assert.Equal("", Ui.Call(form, "UploadPicture", file, "", "", ""));
             using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
             {
             }

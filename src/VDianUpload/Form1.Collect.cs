@@ -16,7 +16,7 @@ namespace VDianUpload
     public partial class Form1 : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Runs on the background thread that ProcessUrls_Click starts. Each matching link gets a
+        /// Runs on the background thread that StartCollect_Click starts. Each matching link gets a
         /// folder named after its page id, and the first image saved for the link adds a grid row.
         /// Later images are appended to that row's image cell.
         /// </summary>
@@ -212,7 +212,7 @@ namespace VDianUpload
             EnableControls();
         }
         //复制商品
-        private void ProcessUrls_Click(object sender, EventArgs e)
+        private void StartCollect_Click(object sender, EventArgs e)
         {
             // This only requires some line to match. Each line is checked again in the worker.
             if (!Regex.IsMatch(urlsTextBox.Text, PageScraper.SearchUrl))
@@ -238,7 +238,7 @@ namespace VDianUpload
             workerThread.IsBackground = true;
             workerThread.Start();
         }
-        private void CancelDownload_Click(object sender, EventArgs e)
+        private void StopCollect_Click(object sender, EventArgs e)
         {
             // This only sets the flag. The worker stops at its next check, so a download in
             // progress finishes first.
@@ -247,7 +247,7 @@ namespace VDianUpload
             EnableControls();
         }
         //选择本地图片
-        private void ResultsGrid_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void CollectGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Column 2 holds the folder and column 3 the file list. A header click has row index
             // -1 and is ignored.
@@ -342,7 +342,7 @@ namespace VDianUpload
         {
             Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19802), StringTable.Strings.DTEnPh8BYM(19818), imageFolderTextBox.Text);
         }
-        private void SaveSearchSetting_Click(object sender, EventArgs e)
+        private void SaveFindSetting_Click(object sender, EventArgs e)
         {
             Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19842), StringTable.Strings.DTEnPh8BYM(19858), findTextBox.Text);
         }
@@ -351,7 +351,7 @@ namespace VDianUpload
             Ini.IniWriteValue(StringTable.Strings.DTEnPh8BYM(19894), StringTable.Strings.DTEnPh8BYM(19910), replaceWithTextBox.Text);
         }
         //上传
-        private void StartSearch_Click(object sender, EventArgs e)
+        private void StartPublish_Click(object sender, EventArgs e)
         {
             // The checks run in this order, and the first failure shows its message and stops the
             // upload.
@@ -404,7 +404,7 @@ namespace VDianUpload
             workerThread.Start();
         }
         //停止
-        private void StopAndClose_Click(object sender, EventArgs e)
+        private void StopPublish_Click(object sender, EventArgs e)
         {
             stopRequested = true;
             AppendLog(logBox, string.Format(StringTable.Strings.DTEnPh8BYM(20360), DateTime.Now.ToString("HH:mm:ss")));

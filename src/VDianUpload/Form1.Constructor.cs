@@ -71,7 +71,7 @@ namespace VDianUpload
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void LoginButton_Click(object sender, EventArgs e)
+        private void RegisterButton_Click(object sender, EventArgs e)
         {
             Register reg = new Register(this.registerFileName);
 

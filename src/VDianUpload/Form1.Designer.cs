@@ -159,7 +159,7 @@ namespace VDianUpload
             this.publishGrid.RowTemplate.Height = 23;
             this.publishGrid.Size = new Size(866, 216);
             this.publishGrid.TabIndex = 0;
-            this.publishGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.OnResultCellClick);
+            this.publishGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.PublishGrid_CellDoubleClick);
             // 
             // brandColumn
             // 
@@ -226,7 +226,7 @@ namespace VDianUpload
             this.startPublishButton.TabIndex = 3;
             this.startPublishButton.Text = StringTable.Strings.Get(5860);
             this.startPublishButton.UseVisualStyleBackColor = false;
-            this.startPublishButton.Click += new EventHandler(this.StartSearch_Click);
+            this.startPublishButton.Click += new EventHandler(this.StartPublish_Click);
             // 
             // statusLabel
             // 
@@ -246,7 +246,7 @@ namespace VDianUpload
             this.stopPublishButton.TabIndex = 3;
             this.stopPublishButton.Text = StringTable.Strings.Get(5914);
             this.stopPublishButton.UseVisualStyleBackColor = false;
-            this.stopPublishButton.Click += new EventHandler(this.StopAndClose_Click);
+            this.stopPublishButton.Click += new EventHandler(this.StopPublish_Click);
             // 
             // findLabel
             // 
@@ -315,7 +315,7 @@ namespace VDianUpload
             this.registerButton.TabIndex = 3;
             this.registerButton.Text = StringTable.Strings.Get(6132);
             this.registerButton.UseVisualStyleBackColor = true;
-            this.registerButton.Click += new EventHandler(this.LoginButton_Click);
+            this.registerButton.Click += new EventHandler(this.RegisterButton_Click);
             // 
             // stopOnErrorCheck
             // 
@@ -391,7 +391,7 @@ namespace VDianUpload
             this.deleteAccountsButton.TabIndex = 32;
             this.deleteAccountsButton.Text = StringTable.Strings.Get(6418);
             this.deleteAccountsButton.UseVisualStyleBackColor = true;
-            this.deleteAccountsButton.Click += new EventHandler(this.DeleteSelectedRecords);
+            this.deleteAccountsButton.Click += new EventHandler(this.DeleteSelectedAccounts);
             // 
             // saveAccountsButton
             // 
@@ -402,7 +402,7 @@ namespace VDianUpload
             this.saveAccountsButton.TabIndex = 31;
             this.saveAccountsButton.Text = StringTable.Strings.Get(6484);
             this.saveAccountsButton.UseVisualStyleBackColor = true;
-            this.saveAccountsButton.Click += new EventHandler(this.SaveAllRecords);
+            this.saveAccountsButton.Click += new EventHandler(this.SaveAllAccounts);
             // 
             // uncheckAllAccountsButton
             // 
@@ -413,7 +413,7 @@ namespace VDianUpload
             this.uncheckAllAccountsButton.TabIndex = 29;
             this.uncheckAllAccountsButton.Text = StringTable.Strings.Get(6544);
             this.uncheckAllAccountsButton.UseVisualStyleBackColor = true;
-            this.uncheckAllAccountsButton.Click += new EventHandler(this.ExportRecords);
+            this.uncheckAllAccountsButton.Click += new EventHandler(this.UncheckAllAccounts);
             // 
             // checkAllAccountsButton
             // 
@@ -424,7 +424,7 @@ namespace VDianUpload
             this.checkAllAccountsButton.TabIndex = 30;
             this.checkAllAccountsButton.Text = StringTable.Strings.Get(6596);
             this.checkAllAccountsButton.UseVisualStyleBackColor = true;
-            this.checkAllAccountsButton.Click += new EventHandler(this.PrintRecords);
+            this.checkAllAccountsButton.Click += new EventHandler(this.CheckAllAccounts);
             // 
             // hidePasswordCheck
             // 
@@ -447,7 +447,7 @@ namespace VDianUpload
             this.addAccountButton.TabIndex = 3;
             this.addAccountButton.Text = StringTable.Strings.Get(6688);
             this.addAccountButton.UseVisualStyleBackColor = true;
-            this.addAccountButton.Click += new EventHandler(this.AddEntry);
+            this.addAccountButton.Click += new EventHandler(this.AddAccount);
             // 
             // accountGrid
             // 
@@ -599,7 +599,7 @@ namespace VDianUpload
             this.importCollectButton.TabIndex = 35;
             this.importCollectButton.Text = StringTable.Strings.Get(7458);
             this.importCollectButton.UseVisualStyleBackColor = true;
-            this.importCollectButton.Click += new EventHandler(this.ImportRecords);
+            this.importCollectButton.Click += new EventHandler(this.ImportCollectRows);
             // 
             // replaceRadio
             // 
@@ -634,7 +634,7 @@ namespace VDianUpload
             this.moveToPublishButton.TabIndex = 33;
             this.moveToPublishButton.Text = StringTable.Strings.Get(7624);
             this.moveToPublishButton.UseVisualStyleBackColor = true;
-            this.moveToPublishButton.Click += new EventHandler(this.TransferToResult);
+            this.moveToPublishButton.Click += new EventHandler(this.MoveToPublish);
             // 
             // deleteCollectRowsButton
             // 
@@ -645,7 +645,7 @@ namespace VDianUpload
             this.deleteCollectRowsButton.TabIndex = 33;
             this.deleteCollectRowsButton.Text = StringTable.Strings.Get(7692);
             this.deleteCollectRowsButton.UseVisualStyleBackColor = true;
-            this.deleteCollectRowsButton.Click += new EventHandler(this.DeleteImportRows);
+            this.deleteCollectRowsButton.Click += new EventHandler(this.DeleteCollectRows);
             // 
             // uncheckAllCollectButton
             // 
@@ -656,7 +656,7 @@ namespace VDianUpload
             this.uncheckAllCollectButton.TabIndex = 31;
             this.uncheckAllCollectButton.Text = StringTable.Strings.Get(7746);
             this.uncheckAllCollectButton.UseVisualStyleBackColor = true;
-            this.uncheckAllCollectButton.Click += new EventHandler(this.ExportImport);
+            this.uncheckAllCollectButton.Click += new EventHandler(this.UncheckAllCollectRows);
             // 
             // checkAllCollectButton
             // 
@@ -667,7 +667,7 @@ namespace VDianUpload
             this.checkAllCollectButton.TabIndex = 32;
             this.checkAllCollectButton.Text = StringTable.Strings.Get(7788);
             this.checkAllCollectButton.UseVisualStyleBackColor = true;
-            this.checkAllCollectButton.Click += new EventHandler(this.PrintImport);
+            this.checkAllCollectButton.Click += new EventHandler(this.CheckAllCollectRows);
             // 
             // startCollectButton
             // 
@@ -679,7 +679,7 @@ namespace VDianUpload
             this.startCollectButton.TabIndex = 27;
             this.startCollectButton.Text = StringTable.Strings.Get(7832);
             this.startCollectButton.UseVisualStyleBackColor = false;
-            this.startCollectButton.Click += new EventHandler(this.ProcessUrls_Click);
+            this.startCollectButton.Click += new EventHandler(this.StartCollect_Click);
             // 
             // stopCollectButton
             // 
@@ -692,7 +692,7 @@ namespace VDianUpload
             this.stopCollectButton.TabIndex = 26;
             this.stopCollectButton.Text = StringTable.Strings.Get(7888);
             this.stopCollectButton.UseVisualStyleBackColor = false;
-            this.stopCollectButton.Click += new EventHandler(this.CancelDownload_Click);
+            this.stopCollectButton.Click += new EventHandler(this.StopCollect_Click);
             // 
             // clearCollectButton
             // 
@@ -702,7 +702,7 @@ namespace VDianUpload
             this.clearCollectButton.TabIndex = 25;
             this.clearCollectButton.Text = StringTable.Strings.Get(7934);
             this.clearCollectButton.UseVisualStyleBackColor = true;
-            this.clearCollectButton.Click += new EventHandler(this.ClearImport);
+            this.clearCollectButton.Click += new EventHandler(this.ClearCollectRows);
             // 
             // exportCollectButton
             // 
@@ -713,7 +713,7 @@ namespace VDianUpload
             this.exportCollectButton.TabIndex = 25;
             this.exportCollectButton.Text = StringTable.Strings.Get(7982);
             this.exportCollectButton.UseVisualStyleBackColor = true;
-            this.exportCollectButton.Click += new EventHandler(this.ExportSelectedRows);
+            this.exportCollectButton.Click += new EventHandler(this.ExportCollectRows);
             // 
             // addCollectRowButton
             // 
@@ -723,7 +723,7 @@ namespace VDianUpload
             this.addCollectRowButton.TabIndex = 25;
             this.addCollectRowButton.Text = StringTable.Strings.Get(8044);
             this.addCollectRowButton.UseVisualStyleBackColor = true;
-            this.addCollectRowButton.Click += new EventHandler(this.AddImportRow);
+            this.addCollectRowButton.Click += new EventHandler(this.AddCollectRow);
             // 
             // importUrlsButton
             // 
@@ -733,7 +733,7 @@ namespace VDianUpload
             this.importUrlsButton.TabIndex = 25;
             this.importUrlsButton.Text = StringTable.Strings.Get(8094);
             this.importUrlsButton.UseVisualStyleBackColor = true;
-            this.importUrlsButton.Click += new EventHandler(this.LoadTextLines);
+            this.importUrlsButton.Click += new EventHandler(this.ImportUrls);
             // 
             // urlsTextBox
             // 
@@ -771,7 +771,7 @@ namespace VDianUpload
             this.collectGrid.RowTemplate.Height = 23;
             this.collectGrid.Size = new Size(866, 231);
             this.collectGrid.TabIndex = 1;
-            this.collectGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.ResultsGrid_CellClick);
+            this.collectGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.CollectGrid_CellDoubleClick);
             // 
             // selectColumn
             // 
@@ -933,7 +933,7 @@ namespace VDianUpload
             this.findTextBox.Name = StringTable.Strings.Get(9176);
             this.findTextBox.Size = new Size(200, 21);
             this.findTextBox.TabIndex = 0;
-            this.findTextBox.TextChanged += new EventHandler(this.SaveSearchSetting_Click);
+            this.findTextBox.TextChanged += new EventHandler(this.SaveFindSetting_Click);
             // 
             // deliveryTemplateUpDown
             // 
@@ -1049,7 +1049,7 @@ namespace VDianUpload
             this.stopGrabButton.TabIndex = 41;
             this.stopGrabButton.Text = StringTable.Strings.Get(9564);
             this.stopGrabButton.UseVisualStyleBackColor = false;
-            this.stopGrabButton.Click += new EventHandler(this.StopUpload);
+            this.stopGrabButton.Click += new EventHandler(this.StopGrab);
             // 
             // moveSelectedButton
             // 
@@ -1060,7 +1060,7 @@ namespace VDianUpload
             this.moveSelectedButton.TabIndex = 40;
             this.moveSelectedButton.Text = StringTable.Strings.Get(9598);
             this.moveSelectedButton.UseVisualStyleBackColor = true;
-            this.moveSelectedButton.Click += new EventHandler(this.SubmitSelectedRecords);
+            this.moveSelectedButton.Click += new EventHandler(this.MoveSelectedItems);
             // 
             // moveSelectedButton2
             // 
@@ -1071,7 +1071,7 @@ namespace VDianUpload
             this.moveSelectedButton2.TabIndex = 40;
             this.moveSelectedButton2.Text = StringTable.Strings.Get(9648);
             this.moveSelectedButton2.UseVisualStyleBackColor = true;
-            this.moveSelectedButton2.Click += new EventHandler(this.SubmitSelectedRecords);
+            this.moveSelectedButton2.Click += new EventHandler(this.MoveSelectedItems);
             // 
             // uncheckAllGrabButton
             // 
@@ -1082,7 +1082,7 @@ namespace VDianUpload
             this.uncheckAllGrabButton.TabIndex = 38;
             this.uncheckAllGrabButton.Text = StringTable.Strings.Get(9702);
             this.uncheckAllGrabButton.UseVisualStyleBackColor = true;
-            this.uncheckAllGrabButton.Click += new EventHandler(this.ClearAllSelections);
+            this.uncheckAllGrabButton.Click += new EventHandler(this.UncheckAllGrabRows);
             // 
             // checkAllGrabButton
             // 
@@ -1093,7 +1093,7 @@ namespace VDianUpload
             this.checkAllGrabButton.TabIndex = 39;
             this.checkAllGrabButton.Text = StringTable.Strings.Get(9750);
             this.checkAllGrabButton.UseVisualStyleBackColor = true;
-            this.checkAllGrabButton.Click += new EventHandler(this.SelectAllRows);
+            this.checkAllGrabButton.Click += new EventHandler(this.CheckAllGrabRows);
             // 
             // grabGrid
             // 
@@ -1205,7 +1205,7 @@ namespace VDianUpload
             this.grabButton.TabIndex = 36;
             this.grabButton.Text = StringTable.Strings.Get(10432);
             this.grabButton.UseVisualStyleBackColor = true;
-            this.grabButton.Click += new EventHandler(this.SearchRecords);
+            this.grabButton.Click += new EventHandler(this.GrabItems);
             // 
             // grabTaskBox
             // 

@@ -21,7 +21,7 @@ namespace VDianUpload
         /// <summary>
         /// 执行抢宝贝
         /// </summary>
-        private void SearchRecords(object sender, EventArgs e)
+        private void GrabItems(object sender, EventArgs e)
         {
             if (grabTaskBox.SelectedIndex <= 0)
             {
@@ -211,15 +211,15 @@ namespace VDianUpload
         }
 
         /// <summary>
-        /// 停止抢宝贝：SearchRecords 与 SubmitSelectedRecords 见到停止标志后直接返回，这里重新开启界面
+        /// 停止抢宝贝：GrabItems 与 MoveSelectedItems 见到停止标志后直接返回，这里重新开启界面
         /// </summary>
-        private void StopUpload(object sender, EventArgs e)
+        private void StopGrab(object sender, EventArgs e)
         {
             stopRequested = true;
             EnableControls();
         }
 
-        private void SelectAllRows(object sender, EventArgs e)
+        private void CheckAllGrabRows(object sender, EventArgs e)
         {
             foreach (DataGridViewRow rw in grabGrid.Rows)
             {
@@ -227,7 +227,7 @@ namespace VDianUpload
             }
         }
 
-        private void ClearAllSelections(object sender, EventArgs e)
+        private void UncheckAllGrabRows(object sender, EventArgs e)
         {
             foreach (DataGridViewRow rw in grabGrid.Rows)
             {
@@ -235,7 +235,7 @@ namespace VDianUpload
             }
         }
 
-        private void SubmitSelectedRecords(object sender, EventArgs e)
+        private void MoveSelectedItems(object sender, EventArgs e)
         {
             if (grabGrid.Rows.Count == 0)
             {
@@ -299,7 +299,7 @@ namespace VDianUpload
 
             string str_query = ShareMethods.GetHttp(request_url, 5000, "", false);
 
-            // As in SearchRecords, a reply without the closing </string> counts as no answer.
+            // As in GrabItems, a reply without the closing </string> counts as no answer.
             if (str_query.Contains("</string>"))
             {
                 str_query = str_query.Substring(0, str_query.IndexOf("</string>")).Replace("<string xmlns=\"http://tempuri.org/\">", "");

@@ -13,7 +13,7 @@ namespace VDianUpload
     public partial class Form1 : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadRecords()
+        private void LoadAccounts()
         {
             this.accountTable.Clear();
             string fileInfo = ShareMethods.GetFileInfo(this.accountFilePath);
@@ -38,7 +38,7 @@ namespace VDianUpload
             }
             this.accountGrid.DataSource = this.accountTable;
             // The combo box is bound to a copy so that the blank row inserted at index 0 never
-            // appears in accountGrid or gets saved by SaveRecords. Selecting index 0 starts the
+            // appears in accountGrid or gets saved by SaveAccounts. Selecting index 0 starts the
             // combo on that empty entry.
             DataTable table = this.accountTable.Copy();
             table.Rows.InsertAt(table.NewRow(), 0);
@@ -50,7 +50,7 @@ namespace VDianUpload
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SaveRecords()
+        private void SaveAccounts()
         {
             StringBuilder builder = new StringBuilder("");
             foreach (DataRow row in this.accountTable.Rows)
@@ -82,7 +82,7 @@ namespace VDianUpload
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddEntry(object sender, EventArgs e)
+        private void AddAccount(object sender, EventArgs e)
         {
             // The trimmed text is written back to the box, so the user sees exactly what gets
             // stored.
@@ -97,30 +97,30 @@ namespace VDianUpload
             }
             else
             {
-                // Only this one line is appended to the file. LoadRecords then rereads the whole
+                // Only this one line is appended to the file. LoadAccounts then rereads the whole
                 // file so the grid matches what is on disk, and the unregistered limit applies
                 // again on that reload.
                 string s = string.Format(this.accountLineFormat, new object[] { this.categoryCombo.Text, this.accountTextBox.Text, this.passwordBox.Text, this.categoryCombo.SelectedValue, "" });
                 ShareMethods.SaveFile(this.accountFilePath, s, true);
-                this.LoadRecords();
+                this.LoadAccounts();
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x439C));
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PrintRecords(object sender, EventArgs e)
+        private void CheckAllAccounts(object sender, EventArgs e)
         {
-            this.CkAllCheck(this.accountTable);
+            this.CheckAllRows(this.accountTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ExportRecords(object sender, EventArgs e)
+        private void UncheckAllAccounts(object sender, EventArgs e)
         {
             this.UncheckAllRows(this.accountTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DeleteSelectedRecords(object sender, EventArgs e)
+        private void DeleteSelectedAccounts(object sender, EventArgs e)
         {
             // Select returns a separate array, so removing these rows does not disturb the loop.
             // The table is then rewritten to the file and reloaded, which renumbers the rows from
@@ -138,24 +138,24 @@ namespace VDianUpload
                     {
                         this.accountTable.Rows.Remove(row);
                     }
-                    this.SaveRecords();
+                    this.SaveAccounts();
                 }
                 catch (Exception exception)
                 {
                     MessageBox.Show(string.Format(StringTable.Strings.DTEnPh8BYM(0x43E2), exception.ToString()));
                     return;
                 }
-                this.LoadRecords();
+                this.LoadAccounts();
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(0x43FC));
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SaveAllRecords(object sender, EventArgs e)
+        private void SaveAllAccounts(object sender, EventArgs e)
         {
             try
             {
-                this.SaveRecords();
+                this.SaveAccounts();
             }
             catch (Exception exception)
             {
@@ -166,7 +166,7 @@ namespace VDianUpload
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadTextLines(object sender, EventArgs e)
+        private void ImportUrls(object sender, EventArgs e)
         {
             this.openFileDialog.Filter = StringTable.Strings.DTEnPh8BYM(0x4442);
             if (this.openFileDialog.ShowDialog() == DialogResult.OK)
@@ -186,7 +186,7 @@ namespace VDianUpload
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ImportRecords(object sender, EventArgs e)
+        private void ImportCollectRows(object sender, EventArgs e)
         {
             this.openFileDialog.Filter = StringTable.Strings.DTEnPh8BYM(0x448A);
             if (this.openFileDialog.ShowDialog() == DialogResult.OK)
@@ -224,7 +224,7 @@ namespace VDianUpload
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddImportRow(object sender, EventArgs e)
+        private void AddCollectRow(object sender, EventArgs e)
         {
             // The new row takes the next number after the current count, and its name field uses
             // that same number.
@@ -233,26 +233,26 @@ namespace VDianUpload
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ClearImport(object sender, EventArgs e)
+        private void ClearCollectRows(object sender, EventArgs e)
         {
             // Clear removes the rows but keeps the columns, so the grid's layout is unchanged.
             this.collectTable.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PrintImport(object sender, EventArgs e)
+        private void CheckAllCollectRows(object sender, EventArgs e)
         {
-            this.CkAllCheck(this.collectTable);
+            this.CheckAllRows(this.collectTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ExportImport(object sender, EventArgs e)
+        private void UncheckAllCollectRows(object sender, EventArgs e)
         {
             this.UncheckAllRows(this.collectTable);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DeleteImportRows(object sender, EventArgs e)
+        private void DeleteCollectRows(object sender, EventArgs e)
         {
             DataRow[] rowArray = this.collectTable.Select(StringTable.Strings.DTEnPh8BYM(0x45C2));
             if (rowArray.Length <= 0)
@@ -269,7 +269,7 @@ namespace VDianUpload
                     }
                     // These rows are not backed by a file, so they are renumbered in place from 1.
                     // Deleting row 2 of rows 1 to 4 leaves 1, 2, 3, which keeps Count + 1 in
-                    // AddImportRow next in sequence.
+                    // AddCollectRow next in sequence.
                     for (int num = 1; num <= this.collectTable.Rows.Count; num++)
                     {
                         this.collectTable.Rows[num - 1][StringTable.Strings.DTEnPh8BYM(0x45F6)] = num;
@@ -285,7 +285,7 @@ namespace VDianUpload
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void TransferToResult(object sender, EventArgs e)
+        private void MoveToPublish(object sender, EventArgs e)
         {
             DataRow[] rowArray = this.collectTable.Select(StringTable.Strings.DTEnPh8BYM(0x462A));
             if (rowArray.Length <= 0)
@@ -329,7 +329,7 @@ namespace VDianUpload
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ExportSelectedRows(object sender, EventArgs e)
+        private void ExportCollectRows(object sender, EventArgs e)
         {
             DataRow[] rowArray = this.collectTable.Select(StringTable.Strings.DTEnPh8BYM(0x47B2));
             if (rowArray.Length <= 0)

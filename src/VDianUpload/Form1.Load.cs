@@ -51,7 +51,7 @@ namespace VDianUpload
         }
         private void OnFormLoad(object sender, EventArgs e)
         {
-            LoadPageSettings();
+            LoadNoticePage();
             FetchRemoteVersion();
             // This placeholder expiry only survives when the licence text is empty, because
             // ValidateLicense overwrites lastUpdated as soon as it parses a date.
@@ -68,13 +68,13 @@ namespace VDianUpload
                 // Everything from the marker onward is removed.
                 this.Text = this.Text.Substring(0, this.Text.IndexOf("---"));
             }
-            // LoadSites reads this path and fills categoryTable, so both must be set before it
+            // LoadCategories reads this path and fills categoryTable, so both must be set before it
             // runs.
             categoryFilePath = Application.StartupPath + "//Category.txt";
             categoryTable = new DataTable();
             categoryTable.Columns.Add("id");
             categoryTable.Columns.Add("name");
-            LoadSites();
+            LoadCategories();
             localInfoPath = Application.StartupPath + "//Temp.box";
             localInfo = ShareMethods.GetFileInfo(localInfoPath);
             accountFilePath = Application.StartupPath + "//RemoteFormat.txt";
@@ -86,7 +86,7 @@ namespace VDianUpload
             accountTable.Columns.Add("微店密码");
             accountTable.Columns.Add("user_udid");
             accountTable.Columns.Add("beginPrice");
-            LoadRecords();
+            LoadAccounts();
             accountGrid.DataSource = accountTable;
             // The grid shows only designer columns, so their DataPropertyName must match the
             // column names of collectTable.
@@ -148,7 +148,7 @@ namespace VDianUpload
             catch {
             }
         }
-        private void LoadPageSettings() {
+        private void LoadNoticePage() {
             // An empty response falls back to defaultNoticeHtml. Any exception from the request or from
             // int.Parse below is not caught here and leaves OnFormLoad.
             string htmlStr1 = Network.HttpClientHelper.Request(noticePageUrl, 10000, "GBK", true);
@@ -170,7 +170,7 @@ namespace VDianUpload
         /// <summary>
         /// The table must have a "Checked" column, as accountTable and collectTable do.
         /// </summary>
-        private void CkAllCheck(DataTable dt) {
+        private void CheckAllRows(DataTable dt) {
             foreach (DataRow dr in dt.Rows) {
                 dr["Checked"] = true;
             }
@@ -375,7 +375,7 @@ namespace VDianUpload
         }
         #endregion
 
-        private void LoadSites()
+        private void LoadCategories()
         {
 
             string cateTxt = ShareMethods.GetFileInfo(categoryFilePath);

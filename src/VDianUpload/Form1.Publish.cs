@@ -17,27 +17,26 @@ namespace VDianUpload
         /// <summary>
         /// 上传一个图片文件，失败时按设定的次数重试，返回服务器给出的结果
         /// </summary>
-        /// <param name="native">本地文件路径</param>
+        /// <param name="filePath">本地文件路径</param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string RequestCode(string native, string intellectual, string joystick, string communicate)
+        private string UploadPicture(string filePath, string headerValue, string loginId, string loginToken)
         {
             fetching = true;
             string result = "";
-            string file = Path.GetFileName(native);
-            int num = 0;
+            string file = Path.GetFileName(filePath);
+            int attempt = 0;
             // Runs up to retryCountUpDown.Value + 1 attempts, because the count starts at 0 and the
             // bound is inclusive. For example, a value of 3 allows one first try and 3 retries.
-            while (num <= (int)retryCountUpDown.Value)
+            while (attempt <= (int)retryCountUpDown.Value)
             {
                 HttpWebRequest httpWebRequest = null;
                 WebResponse webResponse = null;
                 FileStream fileStream = null;
                 try
                 {
-                    fileStream = new FileStream(native, FileMode.Open, FileAccess.Read);
-                    string text = StringTable.Strings.Get(20408);
-                    byte[] bytes = Encoding.ASCII.GetBytes(StringTable.Strings.Get(20488) + text + StringTable.Strings.Get(20500));
+                    fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+                    string boundary = StringTable.Strings.Get(20408);
                     httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(uploadUrl));
                     httpWebRequest.AllowAutoRedirect = false;
                     httpWebRequest.Method = StringTable.Strings.Get(20508);
@@ -45,25 +44,25 @@ namespace VDianUpload
                     httpWebRequest.UserAgent = StringTable.Strings.Get(20598);
                     // The same boundary string goes into this header and into the body header and
                     // trailer, so the three must stay in step.
-                    httpWebRequest.ContentType = StringTable.Strings.Get(20732) + text;
+                    httpWebRequest.ContentType = StringTable.Strings.Get(20732) + boundary;
                     httpWebRequest.KeepAlive = true;
                     // Turns off the Expect: 100-continue handshake so the body goes out at once
                     // instead of waiting for an interim reply.
                     httpWebRequest.ServicePoint.Expect100Continue = false;
-                    httpWebRequest.Headers.Add(string.Format(StringTable.Strings.Get(20796), intellectual));
+                    httpWebRequest.Headers.Add(string.Format(StringTable.Strings.Get(20796), headerValue));
                     httpWebRequest.Timeout = 30000;
                     StringBuilder stringBuilder = new StringBuilder();
-                    stringBuilder.AppendFormat(StringTable.Strings.Get(20822), text);
+                    stringBuilder.AppendFormat(StringTable.Strings.Get(20822), boundary);
                     stringBuilder.AppendFormat(StringTable.Strings.Get(20840), StringTable.Strings.Get(20932));
                     stringBuilder.Append(StringTable.Strings.Get(20952));
                     stringBuilder.AppendFormat(StringTable.Strings.Get(20960), StringTable.Strings.Get(20974) + appKey);
-                    stringBuilder.AppendFormat(StringTable.Strings.Get(21002), text);
+                    stringBuilder.AppendFormat(StringTable.Strings.Get(21002), boundary);
                     stringBuilder.AppendFormat(StringTable.Strings.Get(21020), StringTable.Strings.Get(21112));
                     stringBuilder.Append(StringTable.Strings.Get(21126));
-                    stringBuilder.AppendFormat(StringTable.Strings.Get(21136), joystick, communicate);
+                    stringBuilder.AppendFormat(StringTable.Strings.Get(21136), loginId, loginToken);
                     stringBuilder.Append(StringTable.Strings.Get(21196));
                     stringBuilder.Append(StringTable.Strings.Get(21206));
-                    stringBuilder.Append(text);
+                    stringBuilder.Append(boundary);
                     stringBuilder.Append(StringTable.Strings.Get(21214));
                     stringBuilder.Append(StringTable.Strings.Get(21222) + file + StringTable.Strings.Get(21340));
                     stringBuilder.Append(StringTable.Strings.Get(21346));
@@ -72,41 +71,40 @@ namespace VDianUpload
                     StringBuilder stringBuilder2 = new StringBuilder();
                     stringBuilder2.Append(StringTable.Strings.Get(21418));
                     stringBuilder2.Append(StringTable.Strings.Get(21426));
-                    stringBuilder2.Append(text);
+                    stringBuilder2.Append(boundary);
                     stringBuilder2.Append(StringTable.Strings.Get(21434));
                     string str = stringBuilder.ToString();
-                    byte[] bytes2 = Encoding.UTF8.GetBytes(str);
-                    byte[] bytes3 = Encoding.UTF8.GetBytes(stringBuilder2.ToString());
-                    long length = fileStream.Length + (long)bytes2.Length + (long)bytes3.Length;
-                    long length2 = fileStream.Length;
+                    byte[] headerBytes = Encoding.UTF8.GetBytes(str);
+                    byte[] trailerBytes = Encoding.UTF8.GetBytes(stringBuilder2.ToString());
+                    long contentLength = fileStream.Length + headerBytes.Length + trailerBytes.Length;
                     // ContentLength must equal the exact number of bytes written below: header
                     // bytes, then the file, then the trailer. For example, 300 header bytes, a
                     // 10000-byte file and 50 trailer bytes give 10350. Changing any of the three
                     // parts without recomputing this makes the request fail.
-                    httpWebRequest.ContentLength = length;
-                    int num2 = 4096;
-                    byte[] buffer = new byte[num2];
-                    long num3 = 0L;
-                    int num4 = fileStream.Read(buffer, 0, num2);
+                    httpWebRequest.ContentLength = contentLength;
+                    int bufferSize = 4096;
+                    byte[] buffer = new byte[bufferSize];
+                    long bytesSent = 0L;
+                    int bytesRead = fileStream.Read(buffer, 0, bufferSize);
                     Stream requestStream = httpWebRequest.GetRequestStream();
-                    requestStream.Write(bytes2, 0, bytes2.Length);
-                    while (num4 > 0)
+                    requestStream.Write(headerBytes, 0, headerBytes.Length);
+                    while (bytesRead > 0)
                     {
-                        requestStream.Write(buffer, 0, num4);
-                        num3 += (long)num4;
-                        num4 = fileStream.Read(buffer, 0, num2);
+                        requestStream.Write(buffer, 0, bytesRead);
+                        bytesSent += bytesRead;
+                        bytesRead = fileStream.Read(buffer, 0, bufferSize);
                     }
-                    requestStream.Write(bytes3, 0, bytes3.Length);
+                    requestStream.Write(trailerBytes, 0, trailerBytes.Length);
                     requestStream.Close();
                     webResponse = httpWebRequest.GetResponse();
                     // The upload result is read from a response header, not the body. It is
                     // URL-decoded as UTF-8 before the pattern is applied. If nothing matches,
                     // result stays empty and the attempt counts as failed.
-                    string text2 = webResponse.Headers[StringTable.Strings.Get(21446)];
-                    text2 = HttpUtility.UrlDecode(text2, Encoding.UTF8).Replace(StringTable.Strings.Get(21466), StringTable.Strings.Get(21474));
-                    if (Regex.IsMatch(text2, uploadResultPattern))
+                    string resultHeader = webResponse.Headers[StringTable.Strings.Get(21446)];
+                    resultHeader = HttpUtility.UrlDecode(resultHeader, Encoding.UTF8).Replace(StringTable.Strings.Get(21466), StringTable.Strings.Get(21474));
+                    if (Regex.IsMatch(resultHeader, uploadResultPattern))
                     {
-                        result = Regex.Match(text2, uploadResultPattern).Groups[StringTable.Strings.Get(21480)].Value;
+                        result = Regex.Match(resultHeader, uploadResultPattern).Groups[StringTable.Strings.Get(21480)].Value;
                     }
                 }
                 catch (Exception ex)
@@ -145,8 +143,8 @@ namespace VDianUpload
                 {
                     break;
                 }
-                AppendLog(logBox, string.Format(StringTable.Strings.Get(21566), DateTime.Now.ToString(StringTable.Strings.Get(21628)), file, num + 1));
-                num++;
+                AppendLog(logBox, string.Format(StringTable.Strings.Get(21566), DateTime.Now.ToString(StringTable.Strings.Get(21628)), file, attempt + 1));
+                attempt++;
             }
             // Cleared on every exit path, because every exception is caught inside the loop.
             fetching = false;
@@ -166,7 +164,7 @@ namespace VDianUpload
             DisableControls();
             // The local MAC address, with separators removed, is sent as one of the login
             // parameters.
-            string str = ShareMethods.GetNetMacAddress().Replace(StringTable.Strings.Get(21648), "");
+            string macAddress = ShareMethods.GetNetMacAddress().Replace(StringTable.Strings.Get(21648), "");
             foreach (DataRow dataRow in accountTable.Select(StringTable.Strings.Get(21654)))
             {
                 if (stopRequested)
@@ -183,16 +181,16 @@ namespace VDianUpload
                     return;
                 }
                 int num = 0;
-                string str2 = string.Format(loginUrlFormat, new object[]
+                string loginUrl = string.Format(loginUrlFormat, new object[]
                 {
                     dataRow[StringTable.Strings.Get(21704)],
                     HttpUtility.UrlEncode(ShareMethods.EncodeStrAccount(dataRow[StringTable.Strings.Get(21732)].ToString()), Encoding.UTF8).Replace(StringTable.Strings.Get(21754), StringTable.Strings.Get(21760)),
                     HttpUtility.UrlEncode(ShareMethods.EncodeStrAccount(dataRow[StringTable.Strings.Get(21770)].ToString()), Encoding.UTF8).Replace(StringTable.Strings.Get(21790), StringTable.Strings.Get(21796)),
-                    str,
+                    macAddress,
                     StringTable.Strings.Get(21806)
                 });
                 //获取连接
-                string text = ShareMethods.GetHttp(str2, 5000, StringTable.Strings.Get(21812), false);
+                string text = ShareMethods.GetHttp(loginUrl, 5000, StringTable.Strings.Get(21812), false);
                 // The reply is cut at a marker and then decoded. An empty reply, or one without the
                 // marker such as an error page, means the login request got no answer.
                 if (text != "" && text.Contains(StringTable.Strings.Get(21826)))
@@ -232,9 +230,9 @@ namespace VDianUpload
                     AppendLog(logBox, string.Format(StringTable.Strings.Get(22386), DateTime.Now.ToString(StringTable.Strings.Get(22422)), dataRow[StringTable.Strings.Get(22442)]));
                     // These two values from the login reply identify the session for every upload
                     // and publish request under this account.
-                    string intellectual = Regex.Match(text, loginSuccessPattern).Groups[StringTable.Strings.Get(22464)].Value;
-                    string value = Regex.Match(text, loginSuccessPattern).Groups[StringTable.Strings.Get(22478)].Value;
-                    int num2 = 0;
+                    string loginToken = Regex.Match(text, loginSuccessPattern).Groups[StringTable.Strings.Get(22464)].Value;
+                    string loginId = Regex.Match(text, loginSuccessPattern).Groups[StringTable.Strings.Get(22478)].Value;
+                    int submitted = 0;
                     foreach (DataRow dataRow2 in publishTable.Rows)
                     {
                         if (stopRequested)
@@ -242,66 +240,66 @@ namespace VDianUpload
                             return;
                         }
                         // Pauses 60 seconds after every 5 publish submissions for this account
-                        // (after the 5th, 10th, ...). num2 counts submissions whether or not they
+                        // (after the 5th, 10th, ...). submitted counts submissions whether or not they
                         // were confirmed, and products with no uploaded image are not counted.
-                        if (num2 > 0 && num2 % 5 == 0)
+                        if (submitted > 0 && submitted % 5 == 0)
                         {
-                            int num3 = 60;
-                            AppendLog(logBox, string.Format(StringTable.Strings.Get(22500), DateTime.Now.ToString(StringTable.Strings.Get(22538)), num3));
-                            Thread.Sleep(num3 * 1000);
+                            int pauseSeconds = 60;
+                            AppendLog(logBox, string.Format(StringTable.Strings.Get(22500), DateTime.Now.ToString(StringTable.Strings.Get(22538)), pauseSeconds));
+                            Thread.Sleep(pauseSeconds * 1000);
                         }
                         AppendLog(logBox, string.Format(StringTable.Strings.Get(22558), DateTime.Now.ToString(StringTable.Strings.Get(22600)), dataRow2[StringTable.Strings.Get(22620)]));
-                        string text2 = dataRow2[StringTable.Strings.Get(22646)].ToString();
+                        string folder = dataRow2[StringTable.Strings.Get(22646)].ToString();
                         // When checked, every product's images are read from the folder in
                         // imageFolderTextBox instead of the folder column.
                         if (unifyFolderCheck.Checked)
                         {
-                            text2 = imageFolderTextBox.Text;
+                            folder = imageFolderTextBox.Text;
                         }
-                        string text3 = dataRow2[StringTable.Strings.Get(22664)].ToString();
+                        string images = dataRow2[StringTable.Strings.Get(22664)].ToString();
 
-                        bool flag = false;
+                        bool uploaded = false;
                         StringBuilder stringBuilder = new StringBuilder("");
-                        int num4 = 0;
+                        int uploadedImages = 0;
                         //使用正则表达式+的方法分割字符串
-                        string[] array = Regex.Split(text3, imageSeparator.Replace(StringTable.Strings.Get(22686), StringTable.Strings.Get(22692)));
+                        string[] array = Regex.Split(images, imageSeparator.Replace(StringTable.Strings.Get(22686), StringTable.Strings.Get(22692)));
                         for (int i = 0; i < array.Length; i++)
                         {
-                            string text4 = array[i];
+                            string image = array[i];
                             if (stopRequested)
                             {
                                 return;
                             }
-                            // num4 counts only images that uploaded, so the limit is measured
+                            // uploadedImages counts only images that uploaded, so the limit is measured
                             // against successes.
-                            if (num4 >= maxPictures)
+                            if (uploadedImages >= maxPictures)
                             {
                                 AppendLog(logBox, string.Format(StringTable.Strings.Get(22700), DateTime.Now.ToString(StringTable.Strings.Get(22790)), dataRow2[StringTable.Strings.Get(22810)], maxPictures));
                                 break;
                             }
                             // An empty or blank segment ends the image list. This covers a
                             // trailing separator or an empty image column.
-                            if (text4.Trim() == "")
+                            if (image.Trim() == "")
                             {
                                 break;
                             }
 
                             // The folder has the listed trailing characters trimmed before the
                             // file name is joined, which avoids a doubled separator.
-                            string native = string.Format(StringTable.Strings.Get(22836), (text2).TrimEnd(StringTable.Strings.Get(22854).ToCharArray()), text4);
+                            string filePath = string.Format(StringTable.Strings.Get(22836), (folder).TrimEnd(StringTable.Strings.Get(22854).ToCharArray()), image);
                             // The first header argument is passed empty. The two values taken from
                             // the login reply go into the form fields.
-                            string text5 = this.RequestCode(native, "", value, intellectual);
-                            if (text5 != "")
+                            string uploadResult = this.UploadPicture(filePath, "", loginId, loginToken);
+                            if (uploadResult != "")
                             {
-                                flag = true;
-                                stringBuilder.Append(StringTable.Strings.Get(22860) + text5 + StringTable.Strings.Get(22866));
-                                num4++;
-                                AppendLog(logBox, string.Format(StringTable.Strings.Get(22874), DateTime.Now.ToString(StringTable.Strings.Get(22910)), text4.Trim()));
+                                uploaded = true;
+                                stringBuilder.Append(StringTable.Strings.Get(22860) + uploadResult + StringTable.Strings.Get(22866));
+                                uploadedImages++;
+                                AppendLog(logBox, string.Format(StringTable.Strings.Get(22874), DateTime.Now.ToString(StringTable.Strings.Get(22910)), image.Trim()));
                             }
                             else
                             {
-                                AppendLog(logBox, string.Format(StringTable.Strings.Get(22930), DateTime.Now.ToString(StringTable.Strings.Get(22966)), text4.Trim()));
+                                AppendLog(logBox, string.Format(StringTable.Strings.Get(22930), DateTime.Now.ToString(StringTable.Strings.Get(22966)), image.Trim()));
                                 // One failed image stops the rest of this product's images. Images
                                 // already uploaded are still published.
                                 break;
@@ -311,9 +309,9 @@ namespace VDianUpload
                         {
                             return;
                         }
-                        // flag is true only if at least one image uploaded, so a listing is never
+                        // uploaded is true only if at least one image uploaded, so a listing is never
                         // submitted without images.
-                        if (!flag)
+                        if (!uploaded)
                         {
                             // When checked, one product that cannot be published ends the whole
                             // run. When unchecked, the product is logged and skipped.
@@ -361,8 +359,8 @@ namespace VDianUpload
                             //构造提交数据
                             string s = StringTable.Strings.Get(23436) + string.Format(bodyTemplate, new object[]
                             {
-                                value,
-                                intellectual,
+                                loginId,
+                                loginToken,
                                 strPrice,
                                 strDeliveryTemplate,
                                 dataRow2[StringTable.Strings.Get(23442)],
@@ -372,16 +370,16 @@ namespace VDianUpload
                             }) + StringTable.Strings.Get(23468);
                             //提交的UTF8数据
                             string httpdatpost = string.Format(publishUrlFormat, HttpUtility.UrlEncode(s, Encoding.UTF8), appKey);
-                            string http = ShareMethods.GetHttp(httpdatpost, 5000, StringTable.Strings.Get(23474), true);
-                            num2++;
-                            if (Regex.IsMatch(http, confirmPattern))
+                            string publishReply = ShareMethods.GetHttp(httpdatpost, 5000, StringTable.Strings.Get(23474), true);
+                            submitted++;
+                            if (Regex.IsMatch(publishReply, confirmPattern))
                             {
                                 num++;
                                 AppendLog(logBox, string.Format(StringTable.Strings.Get(23488), new object[]
                                 {
                                     DateTime.Now.ToString(StringTable.Strings.Get(23570)),
                                     dataRow2[StringTable.Strings.Get(23590)],
-                                    Regex.Match(http, confirmPattern).Groups[StringTable.Strings.Get(23616)].Value,
+                                    Regex.Match(publishReply, confirmPattern).Groups[StringTable.Strings.Get(23616)].Value,
                                     num
                                 }));
                                 // num counts confirmed listings for the current account and
@@ -431,7 +429,7 @@ namespace VDianUpload
         /// <param name="sender"></param>
         /// <param name="e"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnResultCellClick(object sender, DataGridViewCellEventArgs e)
+        private void PublishGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only cells in the named link column open an address. Clicks in other columns are
             // ignored.
