@@ -28,16 +28,16 @@ namespace Scraper
 			PageScraper.IdUrlFormat = StringTable.StringLookup.Get(2846);
 			PageScraper.Cookies = StringTable.StringLookup.Get(2926);
 			PageScraper.HomeUrl = StringTable.StringLookup.Get(2988);
-			PageScraper.SearchUrl = StringTable.StringLookup.Get(3392);
+			PageScraper.ProductLinkPattern = StringTable.StringLookup.Get(3392);
 			PageScraper.TitlePattern = StringTable.StringLookup.Get(3560);
 			PageScraper.ContentPattern = StringTable.StringLookup.Get(3696);
 			PageScraper.PageUrlFormat = StringTable.StringLookup.Get(3834);
 			PageScraper.ImageLinkPattern = StringTable.StringLookup.Get(3988);
-			PageScraper.ExtraSetting = StringTable.StringLookup.Get(4086);
-			PageScraper.DetailUrl = StringTable.StringLookup.Get(4192);
-			PageScraper.OutputFolder = StringTable.StringLookup.Get(4260);
-			PageScraper.LogFile = StringTable.StringLookup.Get(4618);
-			PageScraper.Separator = StringTable.StringLookup.Get(4730);
+			PageScraper.OtherDetailUrlPattern = StringTable.StringLookup.Get(4086);
+			PageScraper.DetailUrlPattern = StringTable.StringLookup.Get(4192);
+			PageScraper.OtherDetailImagePattern = StringTable.StringLookup.Get(4260);
+			PageScraper.DetailImagePattern = StringTable.StringLookup.Get(4618);
+			PageScraper.ItemPattern = StringTable.StringLookup.Get(4730);
 		}
 
 		/// <summary>
@@ -697,7 +697,7 @@ namespace Scraper
 
 		public static string HomeUrl;
 
-		public static string SearchUrl;
+		public static string ProductLinkPattern;
 
 		public static string TitlePattern;
 
@@ -707,13 +707,13 @@ namespace Scraper
 
 		public static string ImageLinkPattern;
 
-		public static string ExtraSetting;
+		public static string OtherDetailUrlPattern;
 
-		public static string DetailUrl;
+		public static string DetailUrlPattern;
 
-		public static string OutputFolder;
+		public static string OtherDetailImagePattern;
 
-		public static string LogFile;
+		public static string DetailImagePattern;
 
 		private string offsetPattern;
 
@@ -735,7 +735,7 @@ namespace Scraper
 
 		private string datePattern;
 
-		public static string Separator;
+		public static string ItemPattern;
 
 		private string response;
 

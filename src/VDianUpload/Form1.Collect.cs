@@ -56,7 +56,7 @@ namespace VDianUpload
                     return;
                 }
                 // Lines that do not match are skipped before the licence check.
-                if (!Regex.IsMatch(line, PageScraper.SearchUrl)) //本身已经不完整
+                if (!Regex.IsMatch(line, PageScraper.ProductLinkPattern)) //本身已经不完整
                 {
                     continue;
                 }
@@ -149,7 +149,7 @@ namespace VDianUpload
                         continue;
                     }
                     // The pattern is chosen from what page.Status() returns.
-                    string detailPattern = page.Status() == StringTable.Strings.DTEnPh8BYM(19018) ? PageScraper.DetailUrl : PageScraper.ExtraSetting;
+                    string detailPattern = page.Status() == StringTable.Strings.DTEnPh8BYM(19018) ? PageScraper.DetailUrlPattern : PageScraper.OtherDetailUrlPattern;
                     string detailUrl = Regex.Match(page.Content(), detailPattern).Groups[StringTable.Strings.DTEnPh8BYM(19032)].Value;
                     if (detailUrl.IndexOf("//") == 0)
                     {
@@ -159,7 +159,7 @@ namespace VDianUpload
                     if (detailUrl != "")
                     {
                         string detailHtml = ShareMethods.GetHttp(detailUrl, 5000, StringTable.Strings.DTEnPh8BYM(19072), true);
-                        string imagePattern = page.Status() == StringTable.Strings.DTEnPh8BYM(19088) ? PageScraper.LogFile : PageScraper.OutputFolder;
+                        string imagePattern = page.Status() == StringTable.Strings.DTEnPh8BYM(19088) ? PageScraper.DetailImagePattern : PageScraper.OtherDetailImagePattern;
                         foreach (Match match in Regex.Matches(detailHtml, imagePattern))
                         {
                             if (stopRequested)
@@ -215,7 +215,7 @@ namespace VDianUpload
         private void StartCollect_Click(object sender, EventArgs e)
         {
             // This only requires some line to match. Each line is checked again in the worker.
-            if (!Regex.IsMatch(urlsTextBox.Text, PageScraper.SearchUrl))
+            if (!Regex.IsMatch(urlsTextBox.Text, PageScraper.ProductLinkPattern))
             {
                 MessageBox.Show(StringTable.Strings.DTEnPh8BYM(19312));
                 return;

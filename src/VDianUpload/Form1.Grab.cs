@@ -150,11 +150,11 @@ namespace VDianUpload
 
                 // A page with no item matches ends paging; this is the only way to reach the code
                 // after the loop.
-                if (!Regex.IsMatch(str_each_data, PageScraper.Separator))
+                if (!Regex.IsMatch(str_each_data, PageScraper.ItemPattern))
                 {
                     break;
                 }
-                foreach (Match mh in Regex.Matches(str_each_data, PageScraper.Separator))
+                foreach (Match mh in Regex.Matches(str_each_data, PageScraper.ItemPattern))
                 {
                     if (stopRequested)
                     {
